@@ -122,10 +122,10 @@ namespace UserModule_DCGW_EO_IP_D2_32_02__A_C__CURENT_CLAMP_3_CHANNEL_V1_0
         __context__.SourceCodeLine = 199;
         // Without "/" or "(" the raw extracted text is returned unchanged. That is the normal case
         // for the current readings.
-        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Find( "/" , TEMPSTRING ) > 0 ))  ) ) || Functions.TestForTrue ( Functions.BoolToInt (Functions.Find( "(" , TEMPSTRING ) > 0 ))) )) 
+        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( (Functions.Find( "/", TEMPSTRING ) > 0) ) ) || Functions.TestForTrue ( Functions.BoolToInt( (Functions.Find( "(", TEMPSTRING ) > 0) ) )))  ) ) 
             { 
             __context__.SourceCodeLine = 201;
-            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Find( "/" , TEMPSTRING ) > 0 ))  ) ) && Functions.TestForTrue ( Functions.BoolToInt (Functions.Find( "(" , TEMPSTRING ) == 0 ))) )) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( (Functions.Find( "/", TEMPSTRING ) > 0) ) ) && Functions.TestForTrue ( Functions.BoolToInt( (Functions.Find( "(", TEMPSTRING ) == 0) ) )))  ) ) 
                 { 
                 __context__.SourceCodeLine = 203;
                 VALUEKEYAVAILABLE = (ushort) ( 1 ) ; 
@@ -140,7 +140,7 @@ namespace UserModule_DCGW_EO_IP_D2_32_02__A_C__CURENT_CLAMP_3_CHANNEL_V1_0
             else 
                 {
                 __context__.SourceCodeLine = 208;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Find( "/" , TEMPSTRING ) == 0 ))  ) ) && Functions.TestForTrue ( Functions.BoolToInt (Functions.Find( "(" , TEMPSTRING ) > 0 ))) )) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( (Functions.Find( "/", TEMPSTRING ) == 0) ) ) && Functions.TestForTrue ( Functions.BoolToInt( (Functions.Find( "(", TEMPSTRING ) > 0) ) )))  ) ) 
                     { 
                     __context__.SourceCodeLine = 210;
                     VALUEKEYAVAILABLE = (ushort) ( 0 ) ; 
@@ -155,7 +155,7 @@ namespace UserModule_DCGW_EO_IP_D2_32_02__A_C__CURENT_CLAMP_3_CHANNEL_V1_0
                 else 
                     {
                     __context__.SourceCodeLine = 215;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Find( "/" , TEMPSTRING ) > 0 ))  ) ) && Functions.TestForTrue ( Functions.BoolToInt (Functions.Find( "(" , TEMPSTRING ) > 0 ))) )) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( (Functions.Find( "/", TEMPSTRING ) > 0) ) ) && Functions.TestForTrue ( Functions.BoolToInt( (Functions.Find( "(", TEMPSTRING ) > 0) ) )))  ) ) 
                         { 
                         __context__.SourceCodeLine = 217;
                         VALUEKEYAVAILABLE = (ushort) ( 1 ) ; 
