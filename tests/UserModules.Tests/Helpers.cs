@@ -1,4 +1,7 @@
+using System;
 using System.IO;
+using System.Threading;
+using Crestron.Logos.SplusObjects;
 using Example;
 using Xunit;
 
@@ -16,8 +19,21 @@ namespace UserModules.Tests
             host.Add(1, part);
             if (host.Has(1, "DEVICEID")) host.Set(1, "DEVICEID", "0185A1B2");
             host.Start();
-            new DCGwEoIPProcessor.DCGWEventHandler().EventCheck("licenced");
+            Licence();
             return host;
+        }
+
+        /// <summary>Begins behind the licence check, under the program lock as a host handler would.</summary>
+        public static void Licence()
+        {
+            lock (SplusObject.ProgramLock) new DCGwEoIPProcessor.DCGWEventHandler().EventCheck("licenced");
+        }
+
+        /// <summary>Waits up to 30 s for CONDITION.</summary>
+        public static void Eventually(Func<bool> condition, string what)
+        {
+            for (int i = 0; i < 300 && !condition(); i++) Thread.Sleep(100);
+            Assert.True(condition(), what);
         }
 
         public static Host Licensed(string part) { return Licensed(part, out _); }
