@@ -475,12 +475,12 @@ namespace UserModule_DCGW_EO_IP_A5_09_05_GAS_SENSOR_VOC_SENSOR_V1_0
                         } 
                     
                     __context__.SourceCodeLine = 368;
-                    if ( SPLSharp.TestForTrue  ( ( SPLSharp.Find( "ethanol=" , PORTDATA ))) ) 
+                    if ( SPLSharp.TestForTrue  ( ( SPLSharp.Find( ";ethanol=" , PORTDATA ))) ) 
                         { 
                         __context__.SourceCodeLine = 370;
-                        ETHANOL_FB__DOLLAR__  .UpdateValue ( STRINGEXTRACTORDELIMITER ( __context__ ,  (Crestron.Logos.SplusObjects.CrestronString)( "ethanol=" ) ,  PORTDATA ,  (Crestron.Logos.SplusObjects.CrestronString)( ";" ) )  ) ; 
+                        ETHANOL_FB__DOLLAR__  .UpdateValue ( STRINGEXTRACTORDELIMITER ( __context__ ,  (Crestron.Logos.SplusObjects.CrestronString)( ";ethanol=" ) ,  PORTDATA ,  (Crestron.Logos.SplusObjects.CrestronString)( ";" ) )  ) ; 
                         __context__.SourceCodeLine = 371;
-                        VALUE = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER ( __context__ ,  (Crestron.Logos.SplusObjects.CrestronString)( "ethanol=" ) ,  PORTDATA ,  (Crestron.Logos.SplusObjects.CrestronString)( ";" ) )  , (ushort)( (ushort)( 0 ) ) ) ) ; 
+                        VALUE = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER ( __context__ ,  (Crestron.Logos.SplusObjects.CrestronString)( ";ethanol=" ) ,  PORTDATA ,  (Crestron.Logos.SplusObjects.CrestronString)( ";" ) )  , (ushort)( (ushort)( 0 ) ) ) ) ; 
                         __context__.SourceCodeLine = 372;
                         ETHANOL_FB  .Value = (ushort) ( VALUE ) ; 
                         } 

@@ -514,17 +514,17 @@ namespace UserModule_DCGW_EO_IP_A5_10_XX_ROOM_OPERATING_PANEL_FAMILY_V1_0
                             }
                         
                         __context__.SourceCodeLine = 275;
-                        if ( Functions.TestForTrue  ( ( Functions.Find( "occupancyButton=" , TEMPSTRING ))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.Find( ";occupancyButton=" , TEMPSTRING ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 277;
-                            if ( Functions.TestForTrue  ( ( Functions.Find( "pressed" , STRINGEXTRACTORDELIMITER( __context__ , "occupancyButton=" , TEMPSTRING , ";" )))  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.Find( "pressed" , STRINGEXTRACTORDELIMITER( __context__ , ";occupancyButton=" , TEMPSTRING , ";" )))  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 277;
                                 OCCUPANCYBUTTON_FB  .Value = (ushort) ( 1 ) ; 
                                 }
                             
                             __context__.SourceCodeLine = 278;
-                            if ( Functions.TestForTrue  ( ( Functions.Find( "released" , STRINGEXTRACTORDELIMITER( __context__ , "occupancyButton=" , TEMPSTRING , ";" )))  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.Find( "released" , STRINGEXTRACTORDELIMITER( __context__ , ";occupancyButton=" , TEMPSTRING , ";" )))  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 278;
                                 OCCUPANCYBUTTON_FB  .Value = (ushort) ( 0 ) ; 

@@ -637,13 +637,12 @@ namespace UserModule_DCGW_EO_IP_A5_13_XX_ENVIRONMENTAL_APPLICATIONS_WEATHER_STAT
                             }
                         
                         __context__.SourceCodeLine = 355;
-                        // Find matches "day=" anywhere in the line.
-                        if ( Functions.TestForTrue  ( ( Functions.Find( "day=" , RXBUFFER ))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.Find( ";day=" , RXBUFFER ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 357;
-                            DAY_FB__DOLLAR__ .UpdateValue ( STRINGEXTRACTORDELIMITER (  __context__ , "day=", RXBUFFER, ";")  ) ; 
+                            DAY_FB__DOLLAR__ .UpdateValue ( STRINGEXTRACTORDELIMITER (  __context__ , ";day=", RXBUFFER, ";")  ) ; 
                             __context__.SourceCodeLine = 358;
-                            TMPVAL = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER (  __context__ , "day=", RXBUFFER, ";") , (ushort)( 0 ) ) ) ; 
+                            TMPVAL = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER (  __context__ , ";day=", RXBUFFER, ";") , (ushort)( 0 ) ) ) ; 
                             __context__.SourceCodeLine = 359;
                             DAY_FB  .Value = (ushort) ( TMPVAL ) ; 
                             }

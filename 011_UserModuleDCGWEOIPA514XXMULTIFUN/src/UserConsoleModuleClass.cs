@@ -434,8 +434,7 @@ namespace UserModule_DCGW_EO_IP_A5_14_XX_MULTI_FUNC_SENSOR_V1_0
                             { 
                             __context__.SourceCodeLine = 257;
                             // "overRange" sets the flag. It is cleared only when a later numeric
-                            // value is at most 1000. The non-numeric "overRange" converts to 0, so
-                            // that same line clears the flag again.
+                            // value is at most 1000.
                             if ( Functions.TestForTrue  ( ( Functions.Find( "overRange" , STRINGEXTRACTORDELIMITER (  __context__ , "illumination=", SOURCESTRING, ";")))  ) ) 
                                 {
                                 __context__.SourceCodeLine = 257;
@@ -447,7 +446,7 @@ namespace UserModule_DCGW_EO_IP_A5_14_XX_MULTI_FUNC_SENSOR_V1_0
                             __context__.SourceCodeLine = 259;
                             ILLUMINATION_FB  .Value = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER( __context__ , "illumination=", SOURCESTRING, ";"), (ushort)( 0 ) ) ) ; 
                             __context__.SourceCodeLine = 260;
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (ILLUMINATION_FB  .Value < 1001))  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (ILLUMINATION_FB  .Value < 1001) ) && Functions.TestForTrue ( Functions.Not( Functions.Find( "overRange" , STRINGEXTRACTORDELIMITER (  __context__ , "illumination=", SOURCESTRING, ";")) ) ) ))  ) ) 
                                 {
                                 __context__.SourceCodeLine = 260;
                                 ILLUMINATION_OVERRANGE_FB.Value = (ushort) ( 0 ) ; 
@@ -482,10 +481,7 @@ namespace UserModule_DCGW_EO_IP_A5_14_XX_MULTI_FUNC_SENSOR_V1_0
                             __context__.SourceCodeLine = 272;
                             SUPPLYVOLTAGE_FB__DOLLAR__  .UpdateValue ( STRINGEXTRACTORDELIMITER (  __context__ , "supplyVoltage=", SOURCESTRING, ";")  ) ; 
                             __context__.SourceCodeLine = 273;
-                            // The conversion is asked for two decimals, which it does not handle,
-                            // so this output is set to 0. The text form above still carries the
-                            // reported value.
-                            SUPPLYVOLTAGE_FB  .Value = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER( __context__ , "supplyVoltage=", SOURCESTRING, ";"), (ushort)( 2 ) ) ) ; 
+                            SUPPLYVOLTAGE_FB  .Value = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER( __context__ , "supplyVoltage=", SOURCESTRING, ";"), (ushort)( 1 ) ) ) ; 
                             } 
                         
                         __context__.SourceCodeLine = 276;

@@ -37,5 +37,23 @@ namespace UserModules.Tests
         }
 
         public static Host Licensed(string part) { return Licensed(part, out _); }
+
+        /// <summary>A licensed module in slot 1 that has been handed LINES on DCGW_FB, as the IO handler does.</summary>
+        public static Host Parsed(string part, params string[] lines)
+        {
+            var host = Licensed(part);
+            foreach (var line in lines) host.Set(1, "DCGW_FB", line + ";\r");
+            return host;
+        }
+
+        /// <summary>Asserts slot 1's outputs, each given as "SIGNAL=value".</summary>
+        public static void Outputs(Host host, params string[] expected)
+        {
+            foreach (var pair in expected)
+            {
+                int at = pair.IndexOf('=');
+                Assert.Equal(pair[(at + 1)..], host.Get(1, pair[..at]));
+            }
+        }
     }
 }
