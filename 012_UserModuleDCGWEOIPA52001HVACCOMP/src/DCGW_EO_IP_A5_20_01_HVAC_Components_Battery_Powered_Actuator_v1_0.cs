@@ -702,9 +702,7 @@ object DCGW_FB_OnChange_4 ( Object __EventInfo__ )
                     // rounded number.
                     TEMPERATURE_FB__DOLLAR__  .UpdateValue ( STRINGEXTRACTORDELIMITER (  __context__ , "temperature=", LOCALSTRING, ";")  ) ; 
                     __context__.SourceCodeLine = 389;
-                    // Called with DECIMAL 2, which has no case in VALUE_TRUNCANDROUND, so
-                    // TOTALVALUE stays at its initial 0.
-                    TEMPERATURE_FB  .Value = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER ( __context__ , "temperature=", LOCALSTRING, ";"), (ushort)( 2 ) ) ) ; 
+                    TEMPERATURE_FB  .Value = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER ( __context__ , "temperature=", LOCALSTRING, ";"), (ushort)( 1 ) ) ) ; 
                     } 
                 
                 __context__.SourceCodeLine = 392;

@@ -479,7 +479,7 @@ object DCGW_FB_OnChange_2 ( Object __EventInfo__ )
                     __context__.SourceCodeLine = 321;
                     // The text output keeps the gateway's exact value, while the analog output
                     // gets the converted number.
-                    TEMPERATURE_FB  .Value = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER(  __context__ , "temperature=", STR, ";"), (ushort)( 2) ) ) ; 
+                    TEMPERATURE_FB  .Value = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER(  __context__ , "temperature=", STR, ";"), (ushort)( 1) ) ) ; 
                     } 
                 
                 __context__.SourceCodeLine = 324;

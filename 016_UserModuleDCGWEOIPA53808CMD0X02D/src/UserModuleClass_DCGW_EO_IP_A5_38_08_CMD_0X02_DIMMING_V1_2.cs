@@ -847,17 +847,19 @@ namespace UserModule_DCGW_EO_IP_A5_38_08_CMD_0X02_DIMMING_V1_2
                         if ( Functions.TestForTrue  ( ( Functions.Find( "switch=" , RXTEMP ))  ) ) 
                             {
                             __context__.SourceCodeLine = 451;
-                            if ( Functions.TestForTrue  ( ( Functions.Find( "on" , STRINGEXTRACTORDELIMITER (  __context__ , ( CrestronString )"locked=" , RXTEMP, ( CrestronString )";" ) ))  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.Find( "on" , STRINGEXTRACTORDELIMITER (  __context__ , ( CrestronString )"switch=" , RXTEMP, ( CrestronString )";" ) ))  ) ) 
                                 {
                                 __context__.SourceCodeLine = 451;
-                                D_SWITCH_FB  .Value = (ushort) ( Functions.BoolToInt( S_SWITCH_FB  .Value == 1 ) ) ; 
+                                S_SWITCH_FB  .Value = 1 ; 
+                                D_SWITCH_FB  .Value = 1 ; 
                                 }
                             
                             __context__.SourceCodeLine = 452;
-                            if ( Functions.TestForTrue  ( ( Functions.Find( "off" , STRINGEXTRACTORDELIMITER (  __context__ , ( CrestronString )"locked=" , RXTEMP, ( CrestronString )";" ) ))  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.Find( "off" , STRINGEXTRACTORDELIMITER (  __context__ , ( CrestronString )"switch=" , RXTEMP, ( CrestronString )";" ) ))  ) ) 
                                 {
                                 __context__.SourceCodeLine = 452;
-                                D_SWITCH_FB  .Value = (ushort) ( Functions.BoolToInt( S_SWITCH_FB  .Value == 0 ) ) ; 
+                                S_SWITCH_FB  .Value = 0 ; 
+                                D_SWITCH_FB  .Value = 0 ; 
                                 }
                             
                             }

@@ -749,12 +749,10 @@ object DCGW_FB_OnChange_21 (object __EventInfo__)
                     } 
                 
                 __context__.SourceCodeLine = 585;
-                if (Functions.TestForTrue  ( ( Functions.Find( "rampingMode=" , ONETELEGRAM ) ))  ) 
+                if (Functions.TestForTrue  ( ( Functions.Find( "errorLevel=" , ONETELEGRAM ) ))  ) 
                     { 
                     __context__.SourceCodeLine = 587;
-                    // The rampingMode field of incoming telegrams is what drives ERRORLEVEL_FB and
-                    // ERRORLEVELVALUEKEY$.
-                    ERRORLEVEL_FB . Value = (ushort) ( Functions.Atoi( STRINGEXTRACTORDELIMITER( __context__ , "rampingMode=" , ONETELEGRAM , ";" ) ) ) ; 
+                    ERRORLEVEL_FB . Value = (ushort) ( Functions.Atoi( STRINGEXTRACTORDELIMITER( __context__ , "errorLevel=" , ONETELEGRAM , ";" ) ) ) ; 
                     __context__.SourceCodeLine = 588;
                     if (Functions.TestForTrue  ( ( VALUEKEYAVAILABLE ))  ) 
                         { 

@@ -481,6 +481,11 @@ object DCGW_FB_OnChange_2 ( Object __EventInfo__ )
                     
                     } 
                 
+                if ( Functions.TestForTrue  ( ( Functions.Find( "friendlyId=" , TEMPSTR1 ))  ) ) 
+                    { 
+                    FRIENDLYID__DOLLAR__  .UpdateValue ( STRINGEXTRACTORDELIMITER_1 (  __context__ , "friendlyId=", TEMPSTR1, ";" )  ) ; 
+                    } 
+                
                 __context__.SourceCodeLine = 415;
                 } 
             

@@ -712,6 +712,60 @@ namespace UserModule_DCGW_EO_IP_D2_01_08_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
         }
         
     
+        object LOCALCONTROL_OnChange_15 ( Object __EventInfo__ )
+        
+            { 
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                CMDX02KEYX02VALUE = (ushort) ( LOCALCONTROL  .Value ) ; 
+                LOCALCONTROL_FB  .Value = (ushort) ( CMDX02KEYX02VALUE ) ; 
+                
+            }
+            catch(Exception e) { ObjectCatchHandler(e); }
+            finally { ObjectFinallyHandler( __SignalEventArg__ ); }
+            return this;
+            
+        }
+        
+    
+        object OVERCURRENTSWITCHOFFMODE_OnChange_16 ( Object __EventInfo__ )
+        
+            { 
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                CMDX02KEYX03VALUE = (ushort) ( OVERCURRENTSWITCHOFFMODE  .Value ) ; 
+                OVERCURRENTSWITCHOFFMODE_FB  .Value = (ushort) ( CMDX02KEYX03VALUE ) ; 
+                
+            }
+            catch(Exception e) { ObjectCatchHandler(e); }
+            finally { ObjectFinallyHandler( __SignalEventArg__ ); }
+            return this;
+            
+        }
+        
+    
+        object USERINTERFACEINDICATION_OnChange_17 ( Object __EventInfo__ )
+        
+            { 
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                CMDX02KEYX06VALUE = (ushort) ( USERINTERFACEINDICATION  .Value ) ; 
+                USERINTERFACEINDICATION_FB  .Value = (ushort) ( CMDX02KEYX06VALUE ) ; 
+                
+            }
+            catch(Exception e) { ObjectCatchHandler(e); }
+            finally { ObjectFinallyHandler( __SignalEventArg__ ); }
+            return this;
+            
+        }
+        
+    
         object TAUGHTINDEVICES_OnChange_6 ( Object __EventInfo__ )
         
             { 
@@ -949,10 +1003,10 @@ namespace UserModule_DCGW_EO_IP_D2_01_08_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
                             } 
                         
                         __context__.SourceCodeLine = 530;
-                        if ( Functions.TestForTrue  ( ( Functions.Find( "overcurentSwitchOff=" , DATAREC ))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.Find( "localControl=" , DATAREC ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 532;
-                            LOCALCONTROL_FB  .Value = (ushort) ( Functions.Atoi( STRINGEXTRACTORDELIMITER( __context__ ,"overcurentSwitchOff=", DATAREC, ";") ) ) ; 
+                            LOCALCONTROL_FB  .Value = (ushort) ( Functions.Atoi( STRINGEXTRACTORDELIMITER( __context__ ,"localControl=", DATAREC, ";") ) ) ; 
                             __context__.SourceCodeLine = 533;
                             if ( Functions.TestForTrue  ( ( VALUEKEYAVAILABLE)  ) ) 
                                 { 
@@ -963,10 +1017,10 @@ namespace UserModule_DCGW_EO_IP_D2_01_08_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
                             } 
                         
                         __context__.SourceCodeLine = 536;
-                        if ( Functions.TestForTrue  ( ( Functions.Find( "switch=" , DATAREC ))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.Find( "overcurrentSwitchOff=" , DATAREC ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 538;
-                            OVERCURRENTSWITCHOFF_FB  .Value = (ushort) ( Functions.Atoi( STRINGEXTRACTORDELIMITER( __context__ ,"switch=", DATAREC, ";") ) ) ; 
+                            OVERCURRENTSWITCHOFF_FB  .Value = (ushort) ( Functions.Atoi( STRINGEXTRACTORDELIMITER( __context__ ,"overcurrentSwitchOff=", DATAREC, ";") ) ) ; 
                             __context__.SourceCodeLine = 539;
                             if ( Functions.TestForTrue  ( ( VALUEKEYAVAILABLE)  ) ) 
                                 { 
@@ -1267,6 +1321,9 @@ namespace UserModule_DCGW_EO_IP_D2_01_08_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
         QUERYSTATUS.OnDigitalPush.Add( new InputChangeHandlerWrapper( QUERYSTATUS_OnPush_3, false ) );
         DEFAULTSTATE.OnAnalogChange.Add( new InputChangeHandlerWrapper( DEFAULTSTATE_OnChange_4, false ) );
         OVERCURRENTSWITCHOFFRESET.OnDigitalChange.Add( new InputChangeHandlerWrapper( OVERCURRENTSWITCHOFFRESET_OnChange_5, false ) );
+        LOCALCONTROL.OnDigitalChange.Add( new InputChangeHandlerWrapper( LOCALCONTROL_OnChange_15, false ) );
+        OVERCURRENTSWITCHOFFMODE.OnDigitalChange.Add( new InputChangeHandlerWrapper( OVERCURRENTSWITCHOFFMODE_OnChange_16, false ) );
+        USERINTERFACEINDICATION.OnDigitalChange.Add( new InputChangeHandlerWrapper( USERINTERFACEINDICATION_OnChange_17, false ) );
         TAUGHTINDEVICES.OnDigitalChange.Add( new InputChangeHandlerWrapper( TAUGHTINDEVICES_OnChange_6, false ) );
         CONFIGUREACTUATOR.OnDigitalPush.Add( new InputChangeHandlerWrapper( CONFIGUREACTUATOR_OnPush_7, false ) );
         MINTIMEBETWEENREPORTS.OnAnalogChange.Add( new InputChangeHandlerWrapper( MINTIMEBETWEENREPORTS_OnChange_8, false ) );
