@@ -1063,12 +1063,12 @@ object DCGW_FB_OnChange_18 ( Object __EventInfo__ )
                     } 
                 
                 __context__.SourceCodeLine = 551;
-                if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.Find( "rampingMode=" , TELEGRAM ))  ) ) 
+                if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.Find( "errorLevel=" , TELEGRAM ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 553;
-                    // The rampingMode field is written to ERRORLEVEL_FB and its key to the error
+                    // The errorLevel field is written to ERRORLEVEL_FB and its key to the error
                     // level text output.
-                    ERRORLEVEL_FB  .Value = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( STRINGEXTRACTORDELIMITER (  __context__ , "rampingMode=", TELEGRAM, ";") ) ) ; 
+                    ERRORLEVEL_FB  .Value = (ushort) ( Crestron.Logos.SplusLibrary.Functions.Atoi( STRINGEXTRACTORDELIMITER (  __context__ , "errorLevel=", TELEGRAM, ";") ) ) ; 
                     __context__.SourceCodeLine = 554;
                     if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( VALUEKEYAVAILABLE)  ) ) 
                         { 

@@ -905,6 +905,18 @@ object DCGW_FB_OnChange_12 ( Object __EventInfo__ )
                     
                     } 
                 
+                if ( Functions.TestForTrue  ( ( Functions.Find( "energy=" , TEMPXML ))  ) ) 
+                    { 
+                    ENERGY_FB__DOLLAR__  .UpdateValue ( STRINGEXTRACTORDELIMITER (  __context__ , "energy=", TEMPXML, ";")  ) ; 
+                    ENERGY_FB  .Value = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER (  __context__ , "energy=", TEMPXML, ";"), (ushort)( 0 ) ) ) ; 
+                    } 
+                
+                if ( Functions.TestForTrue  ( ( Functions.Find( "power=" , TEMPXML ))  ) ) 
+                    { 
+                    POWER_FB__DOLLAR__  .UpdateValue ( STRINGEXTRACTORDELIMITER (  __context__ , "power=", TEMPXML, ";")  ) ; 
+                    POWER_FB  .Value = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER (  __context__ , "power=", TEMPXML, ";"), (ushort)( 0 ) ) ) ; 
+                    } 
+                
                 __context__.SourceCodeLine = 493;
                 if ( Functions.TestForTrue  ( ( Functions.Find( "friendlyId=" , TEMPXML ))  ) ) 
                     { 

@@ -882,6 +882,7 @@ object DCGW_FB_OnChange_10 ( Object __EventInfo__ )
                 __context__.SourceCodeLine = 460;
                 if ( Functions.TestForTrue  ( ( Functions.Find( "lockingMode=" , CSTRBUFFER ))  ) ) 
                     { 
+                    LOCKINGMODE_FB__DOLLAR__  .UpdateValue ( STRINGEXTRACTORDELIMITER ( __context__ , "lockingMode=", CSTRBUFFER, ";")  ) ; 
                     __context__.SourceCodeLine = 462;
                     // These three tests overwrite the same output in order, so the last match
                     // wins. A lockingMode text that contains none of the three words leaves
