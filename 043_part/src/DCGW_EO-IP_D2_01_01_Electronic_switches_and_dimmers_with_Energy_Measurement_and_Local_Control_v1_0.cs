@@ -519,6 +519,11 @@ object DCGW_FB_OnChange_2 ( Object __EventInfo__ )
                     
                     } 
                 
+                if ( Functions.TestForTrue  ( ( Functions.Find( "friendlyId=" , COMMAND ))  ) ) 
+                    { 
+                    FRIENDLYID__DOLLAR__  .UpdateValue ( STRINGEXTRACTORDELIMITER_1 (  __context__ , "friendlyId=", COMMAND, ";")  ) ; 
+                    } 
+                
                 __context__.SourceCodeLine = 414;
                 } 
             
