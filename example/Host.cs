@@ -106,6 +106,11 @@ namespace Example
             return text.ToString();
         }
 
+        static IEnumerable<KeyValuePair<uint, object>> Entries<T>(Dictionary<uint, T> list)
+        {
+            return list.Select(e => new KeyValuePair<uint, object>(e.Key, e.Value));
+        }
+
         /// <summary>Names each signal after the module's index constants; a constant that covers more
         /// than one entry names an array, NAME[1], NAME[2]...</summary>
         void NameSignals(int slot, SplusObject module)
@@ -114,12 +119,10 @@ namespace Example
                 .Where(f => f.IsLiteral && f.FieldType == typeof(uint)).ToList();
             var kinds = new (string suffix, IEnumerable<KeyValuePair<uint, object>> entries)[]
             {
-                ("__DigitalInput__", module.m_DigitalInputList.Select(e => new KeyValuePair<uint, object>(e.Key, e.Value))),
-                ("__DigitalOutput__", module.m_DigitalOutputList.Select(e => new KeyValuePair<uint, object>(e.Key, e.Value))),
-                ("__AnalogSerialInput__", module.m_AnalogInputList.Select(e => new KeyValuePair<uint, object>(e.Key, e.Value))
-                    .Concat(module.m_StringInputList.Select(e => new KeyValuePair<uint, object>(e.Key, e.Value)))),
-                ("__AnalogSerialOutput__", module.m_AnalogOutputList.Select(e => new KeyValuePair<uint, object>(e.Key, e.Value))
-                    .Concat(module.m_StringOutputList.Select(e => new KeyValuePair<uint, object>(e.Key, e.Value)))),
+                ("__DigitalInput__", Entries(module.m_DigitalInputList)),
+                ("__DigitalOutput__", Entries(module.m_DigitalOutputList)),
+                ("__AnalogSerialInput__", Entries(module.m_AnalogInputList).Concat(Entries(module.m_StringInputList))),
+                ("__AnalogSerialOutput__", Entries(module.m_AnalogOutputList).Concat(Entries(module.m_StringOutputList))),
                 ("__Parameter__", module.m_ParameterList),
             };
             foreach (var (suffix, entries) in kinds)
