@@ -18,7 +18,7 @@ namespace Crestron.Logos.SplusObjects
         public short SocketStatus { get; private set; }
 
         TcpClient client;
-        bool connected, reconnect, closedLocally;
+        bool reconnect, closedLocally;
         internal string Address;
         internal int Port;
 
@@ -26,7 +26,7 @@ namespace Crestron.Logos.SplusObjects
 
         internal string RemoteAddress
         {
-            get { return connected ? ((IPEndPoint)client.Client.RemoteEndPoint).Address.MapToIPv4().ToString() : null; }
+            get { return SocketStatus == 1 ? ((IPEndPoint)client.Client.RemoteEndPoint).Address.MapToIPv4().ToString() : null; }
         }
 
         internal int Connect(string address, int port, bool reconnect)
@@ -52,7 +52,7 @@ namespace Crestron.Logos.SplusObjects
 
         internal int Send(string text)
         {
-            if (!connected) return -1;
+            if (SocketStatus != 1) return -1;
             byte[] bytes = Encoding.Latin1.GetBytes(text);
             try { client.GetStream().Write(bytes, 0, bytes.Length); }
             catch (Exception) { return -1; }
@@ -92,7 +92,6 @@ namespace Crestron.Logos.SplusObjects
             {
                 if (tcp != client) return;
                 SocketStatus = status;
-                connected = status == 1;
                 if (status != 1)
                 {
                     tcp.Dispose();
