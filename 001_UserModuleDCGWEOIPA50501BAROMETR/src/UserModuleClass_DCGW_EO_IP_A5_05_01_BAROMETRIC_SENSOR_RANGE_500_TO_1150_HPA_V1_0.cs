@@ -257,6 +257,7 @@ private ushort VALUE_TRUNCANDROUND (  SplusExecutionContext __context__, Crestro
     CrestronString STR2;
     short TRUNCVALUE = 0;
     short TRUNCDEC = 0;
+    short ROUNDCOUNT = 0;
     short RNDVALUE = 0;
     
     STR1  = new CrestronString( CrestronStringEncoding.eEncodingASCII , 10, this );
@@ -295,8 +296,10 @@ private ushort VALUE_TRUNCANDROUND (  SplusExecutionContext __context__, Crestro
         // Drops the last fractional digit one step at a time, rounding up when it is 5 or more,
         // until one digit is left. For example, "249" becomes 24+1=25, then 2+1=3, so the rounding
         // cascades from the last digit rather than looking only at the second one.
-        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (Functions.Length( STR2 ) > 1) ) )  ) ) 
+        ROUNDCOUNT = (short) ( (Functions.Length( STR2 ) - 1) ) ; 
+        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (ROUNDCOUNT > 0) ) )  ) ) 
             { 
+            ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
             __context__.SourceCodeLine = 218;
             TRUNCDEC = (short) ( Functions.Atoi( Functions.Right( STR2, (int)( 1  ) ) ) ) ; 
             __context__.SourceCodeLine = 219;

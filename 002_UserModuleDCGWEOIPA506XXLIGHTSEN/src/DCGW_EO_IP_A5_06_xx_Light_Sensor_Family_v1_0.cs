@@ -249,6 +249,7 @@ namespace UserModule_DCGW_EO_IP_A5_06_XX_LIGHT_SENSOR_FAMILY_V1_0
             
             short NUMBER_BEFORE_DECIMAL = 0;
             short AFTER_DECIMAL_SEVERAL_DIGITS = 0;
+            short ROUNDCOUNT = 0;
             short OUTPUT = 0;
             
             
@@ -285,11 +286,13 @@ namespace UserModule_DCGW_EO_IP_A5_06_XX_LIGHT_SENSOR_FAMILY_V1_0
                 
                 __context__.SourceCodeLine = 222;
                 // The last digit is removed repeatedly, rounding half-up into what remains. "27"
-                // becomes 3 because 7 > 4, and "249" becomes "25" and then 3. When a carry
-                // produces two digits, such as "96" becoming "10", the loop runs again and ends at
-                // "1".
-                while ( Functions.TestForTrue ( Functions.BoolToInt ( (Functions.Length( DECIMAL_VALUE_STR ) > 1) ) ) ) 
+                // becomes 3 because 7 > 4, and "249" becomes "25" and then 3. When a carry produces
+                // two digits, such as "96" becoming "10", the loop has run its one pass per extra
+                // digit, so the 10 counts as ten tenths.
+                ROUNDCOUNT = (short) ( (Functions.Length( DECIMAL_VALUE_STR ) - 1) ) ; 
+                while ( Functions.TestForTrue ( Functions.BoolToInt ( (ROUNDCOUNT > 0) ) ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 224;
                     AFTER_DECIMAL_SEVERAL_DIGITS = (short) ( Functions.Atoi( Functions.Right ( DECIMAL_VALUE_STR , (int)( 1 ) ) ) ) ; 
                     __context__.SourceCodeLine = 225;

@@ -231,6 +231,7 @@ namespace UserModule_DCGW_EO_IP_A5_08_XX_LIGHT_TEMPERATURE_AND_OCCUPANCY_SENSOR_
             
             short VALUE_INTEGER = 0;
             short VALUE_DEC = 0;
+            short ROUNDCOUNT = 0;
             short RETURNVALUE = 0;
             
             
@@ -268,8 +269,10 @@ namespace UserModule_DCGW_EO_IP_A5_08_XX_LIGHT_TEMPERATURE_AND_OCCUPANCY_SENSOR_
                 // Rounds the fraction down to one digit, one digit at a time from the right. A
                 // last digit of 5 or more adds one to the rest. For "46", 6 is above 4, so the
                 // result is 4 + 1 = "5".
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( VALUE_DECIMAL ) > 1 ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( VALUE_DECIMAL ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( ROUNDCOUNT > 0 ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 204;
                     VALUE_DEC = (short) ( Functions.Atoi( Functions.Right( VALUE_DECIMAL, 1 ) ) ) ; 
                     __context__.SourceCodeLine = 205;

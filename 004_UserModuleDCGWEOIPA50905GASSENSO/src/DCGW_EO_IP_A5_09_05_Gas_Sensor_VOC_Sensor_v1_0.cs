@@ -211,6 +211,7 @@ namespace UserModule_DCGW_EO_IP_A5_09_05_GAS_SENSOR_VOC_SENSOR_V1_0
             
             short INTEGERINT = 0;
             short DECIMALINT = 0;
+            short ROUNDCOUNT = 0;
             short RESULT = 0;
             
             
@@ -247,8 +248,10 @@ namespace UserModule_DCGW_EO_IP_A5_09_05_GAS_SENSOR_VOC_SENSOR_V1_0
                 // Rounds the fraction one digit at a time from the right until a single digit is
                 // left. For "46", the last digit 6 is above 4, so "4" becomes 5 and the result is
                 // "5".
-                while ( SPLSharp.TestForTrue  ( ( SPLSharp.BoolToInt( SPLSharp.Length( DECIMALPART ) > 1 ))  ) ) 
+                ROUNDCOUNT = (short) ( (SPLSharp.Length( DECIMALPART ) - 1) ) ; 
+                while ( SPLSharp.TestForTrue  ( ( SPLSharp.BoolToInt( ROUNDCOUNT > 0 ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 257;
                     DECIMALINT = (short) ( Functions.Atoi( SPLSharp.Right( DECIMALPART , 1 ) ) ) ; 
                     __context__.SourceCodeLine = 258;

@@ -216,6 +216,7 @@ namespace UserModule_DCGW_EO_IP_A5_09_06_GAS_SENSOR_RADON_V1_0
             CrestronString VALUE_DEC_STR;
             short VALUE_INT = 0;
             short VALUE_DEC = 0;
+            short ROUNDCOUNT = 0;
             short RETURNVALUE = 0;
             
             VALUE_INT_STR  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 10, this );
@@ -250,8 +251,10 @@ namespace UserModule_DCGW_EO_IP_A5_09_06_GAS_SENSOR_RADON_V1_0
                 // Rounds the fraction down to one digit, dropping its last digit one step at a
                 // time. A dropped digit above 4 adds one to what is left. For "46" the 6 rounds
                 // "4" up to "5".
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( (Functions.Length( VALUE_DEC_STR ) > 1) ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( VALUE_DEC_STR ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( (ROUNDCOUNT > 0) ))  ) ) 
                     {
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 219;
                     VALUE_DEC = (short) ( Functions.Atoi( Functions.Right ( VALUE_DEC_STR, 1 ) ) ) ; 
                     __context__.SourceCodeLine = 220;

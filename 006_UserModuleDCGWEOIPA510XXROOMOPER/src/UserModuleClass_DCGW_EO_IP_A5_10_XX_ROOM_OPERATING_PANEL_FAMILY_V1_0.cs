@@ -265,6 +265,7 @@ namespace UserModule_DCGW_EO_IP_A5_10_XX_ROOM_OPERATING_PANEL_FAMILY_V1_0
             
             short TRUNCVALUE = 0;
             short PRECISEVALUE = 0;
+            short ROUNDCOUNT = 0;
             short RETURNVALUE = 0;
             
             
@@ -301,8 +302,10 @@ namespace UserModule_DCGW_EO_IP_A5_10_XX_ROOM_OPERATING_PANEL_FAMILY_V1_0
                 // Folds the fraction digits from the right until one digit is left. Each pass
                 // drops the last digit and adds 1 to the rest when that digit is 5 or more. "56"
                 // becomes 6, and "549" becomes "55" and then 6.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( DECIMALSTRING2 ) > 1 ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( DECIMALSTRING2 ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ROUNDCOUNT > 0 ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 210;
                     PRECISEVALUE = (short) ( Functions.Atoi( Functions.Right( DECIMALSTRING2 ,  (int)( 1 ) ) ) ) ; 
                     __context__.SourceCodeLine = 211;
@@ -322,7 +325,8 @@ namespace UserModule_DCGW_EO_IP_A5_10_XX_ROOM_OPERATING_PANEL_FAMILY_V1_0
                     
                     __context__.SourceCodeLine = 215;
                     // Turns the rounded remainder back into text so the next pass can drop its
-                    // last digit. A carry can lengthen it, so "99" becomes 10 and then 1.
+                    // last digit. A carry can lengthen it, so "99" becomes 10, which counts as ten
+                    // tenths.
                     DECIMALSTRING2  .UpdateValue ( Functions.ItoA( (int)( PRECISEVALUE ) )  ) ; 
                     __context__.SourceCodeLine = 208;
                     } 

@@ -258,6 +258,7 @@ namespace UserModule_DCGW_EO_IP_A5_11_01_CONTROLLER_STATUS_V1_0
         
         short TEMPERATUR_INT_INT = 0;
         short TEMPERATUR_DECIMAL_INT = 0;
+        short ROUNDCOUNT = 0;
         short TEMPERATUR_ROUNDTO_INT = 0;
         
         
@@ -291,8 +292,10 @@ namespace UserModule_DCGW_EO_IP_A5_11_01_CONTROLLER_STATUS_V1_0
             // Each pass drops the last fractional digit and bumps the remaining digits by one when
             // the dropped digit is 5 or more. The loop stops with a single digit left. For "2.349"
             // the passes give "35" and then "4".
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( TEMPERATUR_DECIMAL ) > 1 ) ))  ) 
+            ROUNDCOUNT = (short) ( (Functions.Length( TEMPERATUR_DECIMAL ) - 1) ) ; 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ROUNDCOUNT > 0 ) ))  ) 
                 { 
+                ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                 __context__.SourceCodeLine = 199;
                 TEMPERATUR_DECIMAL_INT = (short) ( Functions.Atoi( Functions.Right ( TEMPERATUR_DECIMAL ,  (int) ( 1 ) ) ) ) ; 
                 __context__.SourceCodeLine = 200;

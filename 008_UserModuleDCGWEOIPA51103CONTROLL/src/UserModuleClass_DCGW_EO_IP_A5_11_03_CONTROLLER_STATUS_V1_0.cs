@@ -291,6 +291,7 @@ namespace UserModule_DCGW_EO_IP_A5_11_03_CONTROLLER_STATUS_V1_0
         
         short KOMMA = 0;
         short UKOMMA = 0;
+        short ROUNDCOUNT = 0;
         short VALUE = 0;
         
         
@@ -325,9 +326,11 @@ namespace UserModule_DCGW_EO_IP_A5_11_03_CONTROLLER_STATUS_V1_0
             __context__.SourceCodeLine = 193;
             // Rounds the fraction to one digit from the right, one digit per pass. For "46" the
             // last digit 6 is greater than 4, so the result is Atoi("4") + 1 = 5. For "44" the
-            // result is 4. A carry can make "96" into "10", which then goes round again to "1".
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( UKOMMASTR ) > 1 ))  ) ) 
+            // result is 4. A carry can make "96" into "10", which counts as ten tenths.
+            ROUNDCOUNT = (short) ( (Functions.Length( UKOMMASTR ) - 1) ) ; 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ROUNDCOUNT > 0 ))  ) ) 
                 { 
+                ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                 __context__.SourceCodeLine = 195;
                 UKOMMA = (short) ( Functions.Atoi( Functions.Right( UKOMMASTR , (int) ( 1 ) ) ) ) ; 
                 __context__.SourceCodeLine = 196;

@@ -228,6 +228,7 @@ namespace UserModule_DCGW_EO_IP_A5_13_10_ENVIRONMENTAL_APPLICATIONS_SUN_POSITION
             
             short ganzteil = 0;
             short dezi = 0;
+            short roundcount = 0;
             short datareturn = 0;
             
             
@@ -263,8 +264,10 @@ namespace UserModule_DCGW_EO_IP_A5_13_10_ENVIRONMENTAL_APPLICATIONS_SUN_POSITION
                 // Each pass drops the last fraction digit and adds 1 to what is left when that
                 // digit is 5 or more, e.g. "449" becomes "45" and then "5". A carry is not passed
                 // into ganzteil, so "0.96" ends with dezi 10.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( tg_dezi ) > 1 ))  ) ) 
+                roundcount = (short) ( (Functions.Length( tg_dezi ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( roundcount > 0 ))  ) ) 
                     { 
+                    roundcount = (short) ( (roundcount - 1) ) ; 
                     __context__.SourceCodeLine = 196;
                     dezi = (short) ( Functions.Atoi( Functions.Right( tg_dezi,  (int) ( 1 ) ) ) ) ; 
                     __context__.SourceCodeLine = 197;

@@ -280,6 +280,7 @@ namespace UserModule_DCGW_EO_IP_A5_13_XX_ENVIRONMENTAL_APPLICATIONS_WEATHER_STAT
             
             short INTPART = 0;
             short DECPART = 0;
+            short ROUNDCOUNT = 0;
             short RESULT = 0;
             
             
@@ -316,8 +317,10 @@ namespace UserModule_DCGW_EO_IP_A5_13_XX_ENVIRONMENTAL_APPLICATIONS_WEATHER_STAT
                 __context__.SourceCodeLine = 225;
                 // The last digit is dropped and rounded into the one before it, until a single
                 // digit remains. For example, with "47": 7 > 4, so 4 + 1 = 5.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (Functions.Length( RPART ) > 1) ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( RPART ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (ROUNDCOUNT > 0) ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 227;
                     DECPART = (short) ( Functions.Atoi( Functions.Right( RPART , (int)( 1 ) ) ) ) ; 
                     __context__.SourceCodeLine = 228;

@@ -249,6 +249,7 @@ namespace UserModule_DCGW_EO_IP_A5_14_XX_MULTI_FUNC_SENSOR_V1_0
             CrestronString TEMPERATURDUMMY;
             short TEMPERATURINT = 0;
             short TEMPERATURDECIMAL = 0;
+            short ROUNDCOUNT = 0;
             short TEMPERATURINTEGER = 0;
             TEMPERATURCOMPACT  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 10, this ) ;
             TEMPERATURDUMMY  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 20, this ) ;
@@ -285,8 +286,10 @@ namespace UserModule_DCGW_EO_IP_A5_14_XX_MULTI_FUNC_SENSOR_V1_0
                 // Rounds the fraction down to a single digit, one digit at a time from the right.
                 // The last digit is dropped, and the rest is incremented when that digit was 5 or
                 // more. Example: "46" drops 6 and becomes 4 + 1 = "5".
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( TEMPERATURDUMMY ) > 1))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( TEMPERATURDUMMY ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt (ROUNDCOUNT > 0))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 195;
                     TEMPERATURDECIMAL = (short) ( Functions.Atoi( Functions.Right( TEMPERATURDUMMY , 1 ) ) ) ; 
                     __context__.SourceCodeLine = 196;
@@ -295,8 +298,8 @@ namespace UserModule_DCGW_EO_IP_A5_14_XX_MULTI_FUNC_SENSOR_V1_0
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt (TEMPERATURDECIMAL > 4))  ) ) 
                         {
                         __context__.SourceCodeLine = 198;
-                        // A carry can add a digit. For example, "95" becomes 10, so the loop runs
-                        // again on "10" and ends at "1". The carry never reaches the integer part.
+                        // A carry can add a digit. For example, "95" becomes 10, and case 1 adds
+                        // those ten tenths to the integer part.
                         TEMPERATURDECIMAL = (short) ( (Functions.Atoi( TEMPERATURDUMMY ) + 1) ) ; 
                         }
                     

@@ -271,6 +271,7 @@ namespace UserModule_DCGW_EO_IP_A5_20_01_HVAC_COMPONENTS_BATTERY_POWERED_ACTUATO
             short LEFT = 0;
             
             short RIGHT = 0;
+            short ROUNDCOUNT = 0;
             
             short TOTALVALUE = 0;
             
@@ -311,8 +312,10 @@ namespace UserModule_DCGW_EO_IP_A5_20_01_HVAC_COMPONENTS_BATTERY_POWERED_ACTUATO
                 // "149" becomes "15", then "2". A carry can produce two digits again: "96" becomes
                 // "10", which ends the loop with RIGHT = 10. In that case 21.96 gives 21 * 10 + 10
                 // = 220.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( (Functions.Length( TEMPERATURSTRING_RIGHT ) > 1) ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( TEMPERATURSTRING_RIGHT ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( (ROUNDCOUNT > 0) ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 254;
                     RIGHT = (short) (Functions.Atoi( Functions.Right( TEMPERATURSTRING_RIGHT, (int)( 1 ) ) )) ; 
                     __context__.SourceCodeLine = 255;

@@ -274,6 +274,7 @@ namespace UserModule_DCGW_EO_IP_A5_20_02__HVAC_COMPONENTS_BASIC_ACTUATOR_V1_0
          S_DECIMAL  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this ) ;
         short INTEGER = 0;
         short DECIMALVALUE = 0;
+        short ROUNDCOUNT = 0;
         short RETURNVALUE = 0;
         
         
@@ -309,8 +310,10 @@ namespace UserModule_DCGW_EO_IP_A5_20_02__HVAC_COMPONENTS_BASIC_ACTUATOR_V1_0
             // Rounds from the rightmost digit inward, one digit per pass, until a single digit
             // remains. A digit above 4 rounds the remaining digits up. Example: "46": 6>4, so 4+1
             // = 5.
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( S_DECIMAL ) > 1 ))  ) ) 
+            ROUNDCOUNT = (short) ( (Functions.Length( S_DECIMAL ) - 1) ) ; 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ROUNDCOUNT > 0 ))  ) ) 
                 { 
+                ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                 __context__.SourceCodeLine = 228;
                 DECIMALVALUE = (short) ( Functions.Atoi( Functions.Right( S_DECIMAL , (int)( 1 ) ) ) ) ; 
                 __context__.SourceCodeLine = 229;

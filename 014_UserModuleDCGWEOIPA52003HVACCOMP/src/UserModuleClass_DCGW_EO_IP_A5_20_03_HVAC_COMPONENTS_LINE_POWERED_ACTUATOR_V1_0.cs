@@ -263,6 +263,7 @@ private ushort VALUE_TRUNCANDROUND (SplusExecutionContext __context__, CrestronS
 	
 	short VALUE_I1 = 0;
 	short VALUE_I2 = 0;
+	short ROUNDCOUNT = 0;
 	short TEMP = 0;
 	
 	
@@ -295,10 +296,11 @@ private ushort VALUE_TRUNCANDROUND (SplusExecutionContext __context__, CrestronS
 		__context__.SourceCodeLine = 239;
 		// Rounds the fraction half-up one digit at a time from the right until one digit remains.
 		// For "47", the 7 is above 4, so "4" becomes 5. With DECIMAL 1, "21.47" then yields
-		// 21*10+5 = 215. A carry such as "96" becomes "10", which has two digits and goes around
-		// the loop again.
-		while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( VALUE_STRING2 ) > 1))  ) ) 
+		// 21*10+5 = 215. A carry such as "96" becomes "10", which counts as ten tenths.
+		ROUNDCOUNT = (short) ( (Functions.Length( VALUE_STRING2 ) - 1) ) ; 
+		while ( Functions.TestForTrue  ( ( Functions.BoolToInt (ROUNDCOUNT > 0))  ) ) 
 			{
+			ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
 			__context__.SourceCodeLine = 241;
 			VALUE_I2 = (short) ( Functions.Atoi( Functions.Right( VALUE_STRING2 ,  (int) ( 1 ) ) ) ) ; 
 			__context__.SourceCodeLine = 242;

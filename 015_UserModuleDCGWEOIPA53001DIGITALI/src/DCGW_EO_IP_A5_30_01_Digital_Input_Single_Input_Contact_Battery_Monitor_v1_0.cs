@@ -109,6 +109,7 @@ namespace UserModule_DCGW_EO_IP_A5_30_01_DIGITAL_INPUT_SINGLE_INPUT_CONTACT_BATT
             BUFFERROUND  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
             short NTEMPERATUR = 0;
             short NDECIMAL = 0;
+            short ROUNDCOUNT = 0;
             short RESULT = 0;
             
             
@@ -143,8 +144,10 @@ namespace UserModule_DCGW_EO_IP_A5_30_01_DIGITAL_INPUT_SINGLE_INPUT_CONTACT_BATT
                 __context__.SourceCodeLine = 135;
                 // Rounds away the last digit until one remains: "47" ends in 7, which is above 4,
                 // so 4 + 1 gives "5".
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( BUFFERROUND ) > 1 ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( BUFFERROUND ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ROUNDCOUNT > 0 ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 137;
                     NDECIMAL = (short) ( Functions.Atoi( Functions.Right( BUFFERROUND , 1 ) ) ) ; 
                     __context__.SourceCodeLine = 138;

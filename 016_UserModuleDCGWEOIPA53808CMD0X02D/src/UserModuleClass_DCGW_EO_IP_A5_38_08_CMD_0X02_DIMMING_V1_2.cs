@@ -322,6 +322,7 @@ namespace UserModule_DCGW_EO_IP_A5_38_08_CMD_0X02_DIMMING_V1_2
             
             short STRINGBUFFER = 0;
             short BUFFERFRACTIONAL = 0;
+            short ROUNDCOUNT = 0;
             short RETURNED = 0;
             
             
@@ -357,8 +358,10 @@ namespace UserModule_DCGW_EO_IP_A5_38_08_CMD_0X02_DIMMING_V1_2
                 // dropped digit is 5, which is above 4, so the kept "4" becomes 5. With "21.45"
                 // and DECIMAL 1 the result is 21 * 10 + 5 = 215. With DECIMAL 0 the fraction is
                 // ignored and the result is 21.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( CUTFRACTIONAL ) > 1))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( CUTFRACTIONAL ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt (ROUNDCOUNT > 0))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 293;
                     BUFFERFRACTIONAL = (short) (Functions.Atoi( Functions.Right ( CUTFRACTIONAL, 1 ) ));
                     __context__.SourceCodeLine = 294;

@@ -257,6 +257,7 @@ namespace UserModule_DCGW_EO_IP_D2_01_02_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
             
             short INTERGERCELL = 0;
             short DECIMALPOINT_1 = 0;
+            short ROUNDCOUNT = 0;
             short PRINTEDTEMPERATURE = 0;
             
             __context__.SourceCodeLine = 234;
@@ -287,10 +288,12 @@ namespace UserModule_DCGW_EO_IP_D2_01_02_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
                 STR2  .UpdateValue ( Functions.Right ( TEMPERATUR_FLOAT ,  (int) ( (Functions.Length( TEMPERATUR_FLOAT ) - Functions.Find( "." , TEMPERATUR_FLOAT )) ) )  ) ; 
                 __context__.SourceCodeLine = 246;
                 // Each pass drops the last digit and rounds it into the remaining digits: "46" has
-                // 6>4, so it becomes 4+1 = "5". A carry such as "96" to "10" keeps two digits and
-                // rounds again, giving "1".
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (Functions.Length( STR2 ) > 1) ))  ) ) 
+                // 6>4, so it becomes 4+1 = "5". A carry such as "96" to "10" keeps two digits,
+                // which count as ten tenths.
+                ROUNDCOUNT = (short) ( (Functions.Length( STR2 ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (ROUNDCOUNT > 0) ))  ) ) 
                     {
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 248;
                     DECIMALPOINT_1 = (short) ( Functions.Atoi( Functions.Right ( STR2 ,  (int) ( 1 ) ) ) ) ; 
                     __context__.SourceCodeLine = 249;

@@ -270,6 +270,7 @@ namespace UserModule_DCGW_EO_IP_D2_01_03_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
             short TEMPERATUR_INT = 0;
             
             short TEMPERATUR__DOLLAR__HELPER = 0;
+            short ROUNDCOUNT = 0;
             
             short RETURN = 0;
             
@@ -303,8 +304,10 @@ namespace UserModule_DCGW_EO_IP_D2_01_03_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
                 __context__.SourceCodeLine = 237;
                 // Each pass drops the last fraction digit and carries 1 into the remaining digits
                 // when that digit is 5 to 9. The loop stops at one remaining digit.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( VALUESTRING ) > 1 ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( VALUESTRING ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ROUNDCOUNT > 0 ))  ) ) 
                     {
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 239;
                     TEMPERATUR__DOLLAR__HELPER = (short) ( Functions.Atoi( Functions.Right( VALUESTRING, (int)( 1 ) ) ) ) ; 
                     __context__.SourceCodeLine = 240;

@@ -1108,6 +1108,7 @@ private ushort VALUE_TRUNCANDROUND ( SplusExecutionContext __context__, Crestron
     Crestron.Logos.SplusObjects.CrestronString STRING2;
     short STRING1_INT = 0;
     short STRING2_INT = 0;
+    short ROUNDCOUNT = 0;
     short TEMPERATUR_INT = 0;
     
     STRING1  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.ASCII, 10, this );
@@ -1143,8 +1144,10 @@ private ushort VALUE_TRUNCANDROUND ( SplusExecutionContext __context__, Crestron
         // single digit is left.
         STRING2  .UpdateValue ( Functions.Right ( TEMPERATUR_FLOAT ,  (int) ( (Functions.Length( TEMPERATUR_FLOAT ) - Functions.Find( "." , TEMPERATUR_FLOAT )) ) )  ) ; 
         __context__.SourceCodeLine = 301;
-        while ( Functions.TestForTrue ( ( Functions.BoolToInt( Functions.Length( STRING2 ) > 1 ) ) ) ) 
+        ROUNDCOUNT = (short) ( (Functions.Length( STRING2 ) - 1) ) ; 
+        while ( Functions.TestForTrue ( ( Functions.BoolToInt( ROUNDCOUNT > 0 ) ) ) ) 
             { 
+            ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
             __context__.SourceCodeLine = 303;
             // The last digit decides the rounding for the digits that remain. Example: for "46", 6
             // > 4 turns "4" into 5.

@@ -245,6 +245,7 @@ namespace UserModule_DCGW_EO_IP_D2_01_07_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
             
             short SALDO = 0;
             short POSTCOMMAINT = 0;
+            short ROUNDCOUNT = 0;
             short RESULTINT = 0;
             
             
@@ -273,11 +274,13 @@ namespace UserModule_DCGW_EO_IP_D2_01_07_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
                 __context__.SourceCodeLine = 298;
                 ERRORRAW  .UpdateValue ( Functions.Right ( TEMPERATUR_FLOAT ,  (int) ( (Functions.Length( TEMPERATUR_FLOAT ) - Functions.Find( "." , TEMPERATUR_FLOAT )) ) )  ) ; 
                 __context__.SourceCodeLine = 299;
-                // Each pass drops the last digit and carries it into the remaining digits. This
-                // stops at one digit, but a carry can grow it again, for example "95" becomes
-                // "10".
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( (Functions.Length( ERRORRAW ) > 1) ))  ) ) 
+                // Each pass drops the last digit and carries it into the remaining digits. The loop
+                // runs once per digit beyond the first, so a carry can leave two digits, for
+                // example "95" becomes "10".
+                ROUNDCOUNT = (short) ( (Functions.Length( ERRORRAW ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( (ROUNDCOUNT > 0) ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 301;
                     POSTCOMMAINT = (short) ( Functions.Atoi( Functions.Right( ERRORRAW, (int)(1) ) ) ) ; 
                     __context__.SourceCodeLine = 302;

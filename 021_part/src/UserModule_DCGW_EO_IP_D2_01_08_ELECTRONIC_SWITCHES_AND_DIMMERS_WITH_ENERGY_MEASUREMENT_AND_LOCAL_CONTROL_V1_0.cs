@@ -337,6 +337,7 @@ namespace UserModule_DCGW_EO_IP_D2_01_08_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
             CrestronString DEZIMALSTRING;
             short INTVALUE = 0;
             short DECVALUE = 0;
+            short ROUNDCOUNT = 0;
             short VALUE = 0;
             INTKOMMA  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 10, this ) ;
             DEZIMALSTRING  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this ) ;
@@ -370,8 +371,10 @@ namespace UserModule_DCGW_EO_IP_D2_01_08_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
                 __context__.SourceCodeLine = 294;
                 // The loop stops when one digit is left. Each pass drops the last digit and adds 1
                 // to the rest if that digit was 5 or more.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( DEZIMALSTRING ) > 1 ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( DEZIMALSTRING ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( ROUNDCOUNT > 0 ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 296;
                     DECVALUE = (short) ( Functions.Atoi( Functions.Right( DEZIMALSTRING ,  (int)( 1 ) ) ) ) ; 
                     __context__.SourceCodeLine = 297;

@@ -380,6 +380,7 @@ namespace UserModule_DCGW_EO_IP_D2_01_09_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
             Crestron.Logos.SplusObjects.CrestronString BUFFERSTR = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
             short ION = 0;
             short DEC = 0;
+            short ROUNDCOUNT = 0;
             short OUTPUTVALUE = 0;
             
             
@@ -412,8 +413,10 @@ namespace UserModule_DCGW_EO_IP_D2_01_09_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
                 __context__.SourceCodeLine = 298;
                 // Each pass drops the last fraction digit and carries 1 into the remaining digits
                 // when that digit is 5 or more. The loop stops when one digit is left.
-                while ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( Crestron.Logos.SplusLibrary.Functions.Length( BUFFERSTR ) > 1 ))  ) ) 
+                ROUNDCOUNT = (short) ( (Crestron.Logos.SplusLibrary.Functions.Length( BUFFERSTR ) - 1) ) ; 
+                while ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt ( ROUNDCOUNT > 0 ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 300;
                     DEC = (short) ( Crestron.Logos.SplusLibrary.Functions.Atoi( Crestron.Logos.SplusLibrary.Functions.Right( BUFFERSTR , 1 ) ) ) ; 
                     __context__.SourceCodeLine = 301;
@@ -468,7 +471,7 @@ namespace UserModule_DCGW_EO_IP_D2_01_09_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
             
         /// <summary>
         /// Formats a value in hundredths as decimal text for the gateway. For example, 250 gives
-        /// "2.50" and 75 gives "0.75". The fraction is printed with "{0:d}" and no zero padding.
+        /// "2.50" and 75 gives "0.75". The fraction is padded to two digits, so 105 gives "1.05".
         /// </summary>
         private Crestron.Logos.SplusObjects.CrestronString INTEGERVALUETOFLOATSTRING( Crestron.Logos.SplusObjects.SplusExecutionContext __context__, ushort FLOAT ) 
             { 
@@ -479,13 +482,13 @@ namespace UserModule_DCGW_EO_IP_D2_01_09_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
             if ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( FLOAT < 100 ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 335;
-                MakeString ( FLOATSTRING, "0.{0:d}", (ushort)FLOAT) ; 
+                MakeString ( FLOATSTRING, "0.{0:d2}", (ushort)FLOAT) ; 
                 } 
             
             else 
                 { 
                 __context__.SourceCodeLine = 339;
-                MakeString ( FLOATSTRING, "{0:d}.{1:d}", (ushort)(FLOAT / 100), (ushort)Mod( FLOAT, 100)) ; 
+                MakeString ( FLOATSTRING, "{0:d}.{1:d2}", (ushort)(FLOAT / 100), (ushort)Mod( FLOAT, 100)) ; 
                 }
             
             __context__.SourceCodeLine = 341;

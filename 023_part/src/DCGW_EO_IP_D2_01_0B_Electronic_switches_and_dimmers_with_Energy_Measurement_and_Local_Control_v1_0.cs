@@ -266,6 +266,7 @@ namespace UserModule_DCGW_EO_IP_D2_01_0B_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
             short VALUE_BEFORE =0;
             
             short VALUE_FIRSTAFTER =0;
+            short ROUNDCOUNT = 0;
 
             short RVALUE =0;
 
@@ -297,10 +298,12 @@ namespace UserModule_DCGW_EO_IP_D2_01_0B_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
                 VALUE_AFTTERCOMMA  .UpdateValue ( Functions.Right( TEMPERATUR_FLOAT, (int)( (Functions.Length( TEMPERATUR_FLOAT ) - Functions.Find( ".", TEMPERATUR_FLOAT )) ) )  ) ; 
                 __context__.SourceCodeLine = 297;
                 // Fractional digits are folded right to left until one remains: "46" becomes "5"
-                // because 6>4. A carry can grow the string again ("95" becomes "10"), so the loop
-                // keeps reducing, and "10" then becomes "1".
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( VALUE_AFTTERCOMMA ) > 1 ) )  ) ) 
+                // because 6>4. A carry can grow the string again ("95" becomes "10"), which counts
+                // as ten tenths.
+                ROUNDCOUNT = (short) ( (Functions.Length( VALUE_AFTTERCOMMA ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ROUNDCOUNT > 0 ) )  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 299;
                     VALUE_FIRSTAFTER = (short) ( Functions.Atoi( Functions.Right( VALUE_AFTTERCOMMA, (int)( 1 ) ) ) ) ; 
                     __context__.SourceCodeLine = 300;

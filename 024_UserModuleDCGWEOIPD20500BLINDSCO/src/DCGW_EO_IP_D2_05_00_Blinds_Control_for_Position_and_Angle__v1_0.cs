@@ -256,6 +256,7 @@ namespace UserModule_DCGW_EO_IP_D2_05_00_BLINDS_CONTROL_FOR_POSITION_AND_ANGLE__
             
             short STD = 0;
             short DEC = 0;
+            short ROUNDCOUNT = 0;
             short RRETURN = 0;
             
             
@@ -289,8 +290,10 @@ namespace UserModule_DCGW_EO_IP_D2_05_00_BLINDS_CONTROL_FOR_POSITION_AND_ANGLE__
                 // Rounds the fraction one digit at a time from the right until one digit is left.
                 // Each pass drops the last digit and adds 1 to the rest when that digit is 5 or
                 // more.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( DECIMALS ) > 1))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( DECIMALS ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt (ROUNDCOUNT > 0))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 271;
                     DEC = (short) ( Functions.Atoi( Functions.Right( DECIMALS, 1 ) ) ) ; 
                     __context__.SourceCodeLine = 272;

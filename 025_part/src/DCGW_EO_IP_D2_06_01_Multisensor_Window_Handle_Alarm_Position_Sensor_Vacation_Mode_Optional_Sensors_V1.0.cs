@@ -345,6 +345,7 @@ namespace UserModule_DCGW_EO_IP_D2_06_01_MULTISENSOR_WINDOW_HANDLE_ALARM_POSITIO
             short TEMP = 0;
             short TEMPINTPART = 0;
             short TEMPDECIMALPART = 0;
+            short ROUNDCOUNT = 0;
             short FLOAT = 0;
             
             
@@ -384,8 +385,10 @@ namespace UserModule_DCGW_EO_IP_D2_06_01_MULTISENSOR_WINDOW_HANDLE_ALARM_POSITIO
                 // the last digit 6 is above 4, so the remaining "4" becomes 5 and the loop ends
                 // with "5". With a last digit of 4 or below the remaining digits are kept as they
                 // are.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( DECIMALPART ) > 1 ) ))  ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( DECIMALPART ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ROUNDCOUNT > 0 ) ))  ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 327;
                     TEMPDECIMALPART = (short) ( Functions.Atoi( Functions.Right( DECIMALPART, (int)( 1 ) ) ) ) ; 
                     __context__.SourceCodeLine = 328;

@@ -252,6 +252,7 @@ namespace UserModule_DCGW_EO_IP_D2_32_01__A_C__CURENT_CLAMP_2_CHANNEL_V1_0
             short ARI = 0;
             
             short SECOND_BYTE = 0;
+            short ROUNDCOUNT = 0;
             
             short NUMBER = 0;
             
@@ -289,8 +290,10 @@ namespace UserModule_DCGW_EO_IP_D2_32_01__A_C__CURENT_CLAMP_2_CHANNEL_V1_0
                 // Each pass drops the last digit and rounds the remaining ones half-up. Passes
                 // continue until one digit is left. Example: "25" drops 5, and since 5 > 4 the "2"
                 // becomes "3".
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (Functions.Length( TEMP_FLOAT ) > 1) ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( TEMP_FLOAT ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (ROUNDCOUNT > 0) ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 251;
                     SECOND_BYTE = (short) ( Functions.Atoi( Functions.Right( TEMP_FLOAT, (int)( 1 ) ) ) ) ; 
                     __context__.SourceCodeLine = 252;

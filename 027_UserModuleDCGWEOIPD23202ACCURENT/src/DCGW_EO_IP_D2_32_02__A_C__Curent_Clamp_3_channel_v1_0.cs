@@ -201,6 +201,7 @@ namespace UserModule_DCGW_EO_IP_D2_32_02__A_C__CURENT_CLAMP_3_CHANNEL_V1_0
         
         short VALUEFOR = 0;
         short TRAILINGVALUE = 0;
+        short ROUNDCOUNT = 0;
         short OUTPUTVALUE = 0;
         
         
@@ -240,8 +241,10 @@ namespace UserModule_DCGW_EO_IP_D2_32_02__A_C__CURENT_CLAMP_3_CHANNEL_V1_0
             // The fraction is rounded one digit at a time from the right until one digit is left.
             // The last digit is dropped, and the remaining number gets 1 added when that digit was
             // 5 or more. For "2349": 9 rounds 234 up to 235, 5 rounds 23 up to 24, and 4 leaves 2.
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( TRAILING ) > 1 ))  ) ) 
+            ROUNDCOUNT = (short) ( (Functions.Length( TRAILING ) - 1) ) ; 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt( ROUNDCOUNT > 0 ))  ) ) 
                 { 
+                ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                 __context__.SourceCodeLine = 252;
                 TRAILINGVALUE = (short) ( Functions.Atoi( Functions.Right( TRAILING ,  (int) ( 1 ) ) ) ) ; 
                 __context__.SourceCodeLine = 253;

@@ -284,6 +284,7 @@ namespace UserModule_DCGW_EO_IP_D2_A0_01_STANDARD_VALVE_VALVE_CONTROL_V1_0
             short WHOLEVALUE = 0;
             
             short FRACTIONVALUEN = 0;
+            short ROUNDCOUNT = 0;
             
             short FRACTIONROUNDED = 0;
             
@@ -318,11 +319,13 @@ namespace UserModule_DCGW_EO_IP_D2_A0_01_STANDARD_VALVE_VALVE_CONTROL_V1_0
                 NACHKOMMA  .UpdateValue ( Functions.Right( TEMPERATUR_FLOAT,  (Functions.Length( TEMPERATUR_FLOAT ) - Functions.Find( "." , TEMPERATUR_FLOAT )) )  ) ; 
                 __context__.SourceCodeLine = 224;
                 // Fraction digits are rounded off one at a time from the right until one digit is
-                // left. "46": the 6 is above 4, so the result is 4 + 1 = "5". A carry can reach
-                // two digits, as with "96" giving "10". The loop then runs again and rounds that
-                // to "1", and the whole part never receives the carry.
-                while ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.Length( NACHKOMMA ) > 1)  ) ) 
+                // left. "46": the 6 is above 4, so the result is 4 + 1 = "5". A carry can reach two
+                // digits, as with "96" giving "10", and case 1 adds those ten tenths to the whole
+                // part.
+                ROUNDCOUNT = (short) ( (Functions.Length( NACHKOMMA ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( Functions.BoolToInt ( ROUNDCOUNT > 0)  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 226;
                     FRACTIONVALUEN = (short) ( Functions.Atoi( Functions.Right( NACHKOMMA, 1 ) ) ) ; 
                     __context__.SourceCodeLine = 227;

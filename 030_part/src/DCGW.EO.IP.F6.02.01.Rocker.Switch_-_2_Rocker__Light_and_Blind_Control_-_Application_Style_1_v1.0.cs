@@ -250,6 +250,7 @@ namespace UserModule_DCGW_EO_IP_F6_02_01_ROCKER_SWITCH___2_ROCKER___LIGHT_AND_BL
             
             short TEMPERATUR_INTEGER = 0;
             short FRACTION_INTEGER = 0;
+            short ROUNDCOUNT = 0;
             
             short TEMPERATUR = 0;
             
@@ -286,9 +287,11 @@ namespace UserModule_DCGW_EO_IP_F6_02_01_ROCKER_SWITCH___2_ROCKER___LIGHT_AND_BL
                 // Rounds the fraction from its last digit one place at a time until a single digit
                 // is left. A dropped digit of 5 or more adds one to the digits that remain. For
                 // "47", the 7 is dropped and 4 becomes 5. A carry such as "95" turns into "10",
-                // which the next pass reduces again.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( FRACTION ) > 1 ) ))  ) 
+                // which counts as ten tenths.
+                ROUNDCOUNT = (short) ( (Functions.Length( FRACTION ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( ROUNDCOUNT > 0 ) ))  ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 190;
                     FRACTION_INTEGER = (short) ( Functions.Atoi( Functions.Right( FRACTION, 1 ) ) ) ; 
                     __context__.SourceCodeLine = 191;

@@ -206,6 +206,7 @@ namespace UserModule_DCGW_EO_IP_F6_02_02_ROCKER_SWITCH_2_ROCKER_LIGHT_AND_BLIND_
         
         short P1 = 0;
         short P2 = 0;
+        short ROUNDCOUNT = 0;
         short VOLTAGE_AS_INTEGER = 0;
         
         
@@ -239,8 +240,10 @@ namespace UserModule_DCGW_EO_IP_F6_02_02_ROCKER_SWITCH_2_ROCKER_LIGHT_AND_BLIND_
             // Digits are rounded off from the right, half up, one at a time until a single digit
             // remains. Example: "21.46" gives DEC "46", last digit 6>4, so "4" becomes "5". The
             // result with DECIMAL 1 is 21*10+5 = 215.
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( DEC ) > 1))  ) ) 
+            ROUNDCOUNT = (short) ( (Functions.Length( DEC ) - 1) ) ; 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (ROUNDCOUNT > 0))  ) ) 
                 { 
+                ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                 __context__.SourceCodeLine = 251;
                 P2 = (short) ( Functions.Atoi( Functions.Right( DEC, (int)( 1 ) ) ) ) ; 
                 __context__.SourceCodeLine = 252;

@@ -270,6 +270,7 @@ namespace UserModule_DCGW_EO_IP_F6_05_01_DETECTORS_LIQUID_LEAKAGE_SENSOR__MECHAN
         CrestronString DECIMAL_PART;
         short INTEGER_PART = 0;
         short DECIMAL_PART_INTEGER = 0;
+        short ROUNDCOUNT = 0;
         short RETURNVALUE = 0;
         VALUE_PART  = new CrestronString( CrestronStringEncoding.eEncodingASCII , 10, this );
         
@@ -304,8 +305,10 @@ namespace UserModule_DCGW_EO_IP_F6_05_01_DETECTORS_LIQUID_LEAKAGE_SENSOR__MECHAN
             // left. Example: for "21.46", the 6 is greater than 4, so "4" becomes 5, and with
             // DECIMAL 1 the result is 21*10+5 = 215.
             __context__.SourceCodeLine = 244;
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( DECIMAL_PART ) > 1 ))  ) ) 
+            ROUNDCOUNT = (short) ( (Functions.Length( DECIMAL_PART ) - 1) ) ; 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt( ROUNDCOUNT > 0 ))  ) ) 
                 { 
+                ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                 __context__.SourceCodeLine = 246;
                 DECIMAL_PART_INTEGER = (short) ( Functions.Atoi( Functions.Right( DECIMAL_PART, (int)( 1 ) ) ) ) ; 
                 __context__.SourceCodeLine = 247;

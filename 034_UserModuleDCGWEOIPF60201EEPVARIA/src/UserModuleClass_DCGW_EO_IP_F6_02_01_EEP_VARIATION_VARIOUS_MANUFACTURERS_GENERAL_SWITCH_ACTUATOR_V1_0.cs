@@ -255,6 +255,7 @@ public class UserModuleClass_DCGW_EO_IP_F6_02_01_EEP_VARIATION_VARIOUS_MANUFACTU
         CrestronString SECOND = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingANSI, 20, this );
         short INTEGERVALUE = 0;
         short INTEGERVALUE2 = 0;
+        short ROUNDCOUNT = 0;
         short VALUE = 0;
         
         
@@ -287,8 +288,10 @@ public class UserModuleClass_DCGW_EO_IP_F6_02_01_EEP_VARIATION_VARIOUS_MANUFACTU
             // Drops the last fractional digit until one remains, rounding up when the dropped
             // digit is above 4. "21.46" gives SECOND "46", then 6 > 4 makes it 4 + 1 = "5", so
             // DECIMAL 1 yields 21 * 10 + 5 = 215.
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( SECOND ) > 1 ))  ) ) 
+            ROUNDCOUNT = (short) ( (Functions.Length( SECOND ) - 1) ) ; 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (ROUNDCOUNT > 0 ))  ) ) 
                 { 
+                ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                 __context__.SourceCodeLine = 232;
                 INTEGERVALUE2 = (short) ( Functions.Atoi( Functions.Right( SECOND, (int)( 1 ) ) ) ) ; 
                 __context__.SourceCodeLine = 233;

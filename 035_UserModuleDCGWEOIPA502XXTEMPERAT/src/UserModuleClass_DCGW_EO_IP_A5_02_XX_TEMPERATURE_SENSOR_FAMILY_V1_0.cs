@@ -229,6 +229,7 @@ namespace UserModule_DCGW_EO_IP_A5_02_XX_TEMPERATURE_SENSOR_FAMILY_V1_0
             FRACPART  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
             short UPPERPART = 0;
             short FRACVALUE = 0;
+            short ROUNDCOUNT = 0;
             short OUTPUTVALUE = 0;
             
             
@@ -264,8 +265,10 @@ namespace UserModule_DCGW_EO_IP_A5_02_XX_TEMPERATURE_SENSOR_FAMILY_V1_0
                 // Rounds from the last digit inward until one digit is left. A last digit of 5 or
                 // more adds one to the remaining digits. For example, "46" becomes "5", and "44"
                 // becomes "4".
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( FRACPART ) > 1 ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( FRACPART ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( ROUNDCOUNT > 0 ))  ) ) 
                     {
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 215;
                     FRACVALUE = (short) ( Functions.Atoi( Functions.Right( FRACPART , 1 ) ) ) ; 
                     __context__.SourceCodeLine = 216;

@@ -292,6 +292,7 @@ namespace UserModule_DCGW_EO_IP_A5_09_04_GAS_SENSOR_CO2_SENSOR_V1_0
             
             short ITEMP1 = 0;
             short ITEMP2 = 0;
+            short ROUNDCOUNT = 0;
             short RETURNVALUE = 0;
             
             
@@ -329,8 +330,10 @@ namespace UserModule_DCGW_EO_IP_A5_09_04_GAS_SENSOR_CO2_SENSOR_V1_0
                 // Each pass drops the last digit and carries a 5..9 into the digit before it,
                 // until one digit is left. ItoA also strips leading zeros here, so "05" rounds to
                 // "1".
-                while ( Functions.TestForTrue  ( ( (Functions.Length( TEMP2 ) > 1))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( TEMP2 ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( (ROUNDCOUNT > 0))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 217;
                     ITEMP2 = (short) ( Functions.Atoi( Functions.Right( TEMP2, (int)( 1 ) ) ) ) ; 
                     __context__.SourceCodeLine = 218;

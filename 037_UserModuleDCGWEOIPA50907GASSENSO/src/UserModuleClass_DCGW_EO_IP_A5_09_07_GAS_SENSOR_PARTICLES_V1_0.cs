@@ -276,6 +276,7 @@ namespace UserModule_DCGW_EO_IP_A5_09_07_GAS_SENSOR_PARTICLES_V1_0
             
             short VLEFT = 0;
             short VRIGHT = 0;
+            short ROUNDCOUNT = 0;
             short RETURN = 0;
             
             
@@ -311,8 +312,10 @@ namespace UserModule_DCGW_EO_IP_A5_09_07_GAS_SENSOR_PARTICLES_V1_0
                 // Rounds the fraction from its last digit inward until one digit remains. "46"
                 // ends in 6, which is above 4, so "4" becomes 5. The rounded digit is used only
                 // when DECIMAL is 1.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( RIGHTSTR ) > 1 ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( RIGHTSTR ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt (ROUNDCOUNT > 0 ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 221;
                     VRIGHT = (short) ( Functions.Atoi( Functions.Right( RIGHTSTR , (int)( 1 ) ) ) ) ; 
                     __context__.SourceCodeLine = 222;

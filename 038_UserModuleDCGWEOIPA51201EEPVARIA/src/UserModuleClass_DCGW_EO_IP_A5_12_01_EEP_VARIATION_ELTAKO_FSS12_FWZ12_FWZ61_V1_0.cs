@@ -251,6 +251,7 @@ namespace UserModule_DCGW_EO_IP_A5_12_01_EEP_VARIATION_ELTAKO_FSS12_FWZ12_FWZ61_
             CrestronString TEMPERATUR_NACHKOMMA;
             short TEMP_INT = 0;
             short TEMP_NACHKOMMA = 0;
+            short ROUNDCOUNT = 0;
             short TEMP_RETURN = 0;
             
             TEMPERATUR_INT  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 10, this );
@@ -291,8 +292,10 @@ namespace UserModule_DCGW_EO_IP_A5_12_01_EEP_VARIATION_ELTAKO_FSS12_FWZ12_FWZ61_
                 // Rounds the fraction from its last digit inward, one digit per pass, until a
                 // single digit is left. For "21.46", the 6 is over 4, so "4" becomes 5, and
                 // DECIMAL 1 returns 21*10+5 = 215.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( TEMPERATUR_NACHKOMMA ) > 1 ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( TEMPERATUR_NACHKOMMA ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt (ROUNDCOUNT > 0 ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 193;
                     TEMP_NACHKOMMA = (short) ( Functions.Atoi( Functions.Right( TEMPERATUR_NACHKOMMA , 1 ) ) ) ; 
                     __context__.SourceCodeLine = 194;

@@ -135,6 +135,7 @@ namespace UserModule_DCGW_EO_IP_A5_30_03_DIGITAL_INPUT_4_DIGITAL_INPUTS_WAKE_AND
         short ISTEMPERATURE = 0;
         
         short ISTEMPERATURE_RIGTH = 0;
+        short ROUNDCOUNT = 0;
         
         short ISCOMPEROUTPUT_CALC = 0;
         
@@ -170,10 +171,12 @@ namespace UserModule_DCGW_EO_IP_A5_30_03_DIGITAL_INPUT_4_DIGITAL_INPUTS_WAKE_AND
             __context__.SourceCodeLine = 136;
             // Each pass takes the last fraction digit, drops it, and rounds the rest up when that
             // digit is 5 or more, stopping at one digit. Example: ".46" becomes "5" and ".44"
-            // becomes "4", so "21.46" yields 215 tenths. A single fraction digit that rounds to 10
-            // (such as ".96") leaves two digits and loops again.
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( TEMPERATUR_RIGHTOF_KOMMA ) > 1 ))  ) ) 
+            // becomes "4", so "21.46" yields 215 tenths. A fraction that rounds to 10 (such as
+            // ".96") leaves two digits, which count as ten tenths.
+            ROUNDCOUNT = (short) ( (Functions.Length( TEMPERATUR_RIGHTOF_KOMMA ) - 1) ) ; 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (ROUNDCOUNT > 0 ))  ) ) 
                 { 
+                ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                 __context__.SourceCodeLine = 138;
                 ISTEMPERATURE_RIGTH = (short) ( Functions.Atoi( Functions.Right( TEMPERATUR_RIGHTOF_KOMMA, (int)( 1 ) ) ) ) ; 
                 __context__.SourceCodeLine = 139;

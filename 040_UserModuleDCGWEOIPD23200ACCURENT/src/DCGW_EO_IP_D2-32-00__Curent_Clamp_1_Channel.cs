@@ -196,6 +196,7 @@ namespace UserModule_DCGW_EO_IP_D2_32_00__A_C__CURENT_CLAMP_1_CHANNEL_V1_0
             CrestronString REST;
             short AVALUE = 0;
             short BVALUE = 0;
+            short ROUNDCOUNT = 0;
             short RESULTVALUE = 0;
             
                 VALUEINTEGER  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 10, this );
@@ -233,8 +234,10 @@ namespace UserModule_DCGW_EO_IP_D2_32_00__A_C__CURENT_CLAMP_1_CHANNEL_V1_0
                 __context__.SourceCodeLine = 248;
                 // Each pass drops the last fraction digit and rounds the remaining digits with it,
                 // repeating until one fraction digit is left.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Length( REST ) > 1 ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( REST ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ROUNDCOUNT > 0 ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 250;
                     BVALUE = (short) (Functions.Atoi( Functions.Right ( REST ,  (int)( 1 ) ) )) ; 
                     __context__.SourceCodeLine = 251;

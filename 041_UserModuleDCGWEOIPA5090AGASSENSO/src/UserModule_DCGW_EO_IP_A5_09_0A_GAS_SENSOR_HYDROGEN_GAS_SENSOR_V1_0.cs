@@ -222,6 +222,7 @@ namespace UserModule_DCGW_EO_IP_A5_09_0A_GAS_SENSOR_HYDROGEN_GAS_SENSOR_V1_0
             {
             short INTEGERPART = 0;
             short PRE1FRACTION = 0;
+            short ROUNDCOUNT = 0;
             
             short RESULTINTEGER = 0;
             
@@ -260,8 +261,10 @@ namespace UserModule_DCGW_EO_IP_A5_09_0A_GAS_SENSOR_HYDROGEN_GAS_SENSOR_V1_0
                 // Rounds the fraction one digit at a time from the right until one digit is left.
                 // For "46": drop 6, and since 6 > 4 the remaining "4" becomes 5. A digit of 4 or
                 // less just truncates.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Length( FRACTIONALSTR ) > 1 ))  ) ) 
+                ROUNDCOUNT = (short) ( (Length( FRACTIONALSTR ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( ROUNDCOUNT > 0 ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 190;
                     PRE1FRACTION = (short) ( Functions.Atoi( Right( FRACTIONALSTR , (int)( 1 ) ) ) ) ; 
                     __context__.SourceCodeLine = 191;

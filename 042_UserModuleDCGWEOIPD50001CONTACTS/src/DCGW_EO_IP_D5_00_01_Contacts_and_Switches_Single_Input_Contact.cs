@@ -307,6 +307,7 @@ namespace UserModule_DCGW_EO_IP_D5_00_01_CONTACTS_AND_SWITCHES_SINGLE_INPUT_CONT
         
         short REAL = 0;
         short DECIM = 0;
+        short ROUNDCOUNT = 0;
         short VALUE = 0;
         
         
@@ -340,8 +341,10 @@ namespace UserModule_DCGW_EO_IP_D5_00_01_CONTACTS_AND_SWITCHES_SINGLE_INPUT_CONT
             // Drops the last digit one at a time and carries a round-up into the digit before it,
             // until a single digit is left. For "46", the 6 is more than 4, so 4 + 1 gives "5".
             // With DECIMAL 1 the result is then 21 * 10 + 5 = 215.
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( DECIMALPART ) > 1 ))  ) ) 
+            ROUNDCOUNT = (short) ( (Functions.Length( DECIMALPART ) - 1) ) ; 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (ROUNDCOUNT > 0 ))  ) ) 
                 { 
+                ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                 __context__.SourceCodeLine = 197;
                 DECIM = (short) ( Functions.Atoi( Functions.Right( DECIMALPART , (int)( 1 ) ) ) ) ; 
                 __context__.SourceCodeLine = 198;
@@ -350,8 +353,8 @@ namespace UserModule_DCGW_EO_IP_D5_00_01_CONTACTS_AND_SWITCHES_SINGLE_INPUT_CONT
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt (DECIM > 4))  ) ) 
                     { 
                     __context__.SourceCodeLine = 200;
-                    // A carry such as "9" + 1 gives 10, which has two digits, so the loop runs
-                    // once more on "10".
+                    // A carry such as "9" + 1 gives 10, which has two digits and counts as ten
+                    // tenths.
                     DECIM = (short) ( (Functions.Atoi( DECIMALPART ) + 1) ) ; 
                     }
                 

@@ -285,6 +285,7 @@ namespace UserModule_DCGW_EO_IP_D2_01_01_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
             
             short VALUE_BEFOREKOMMA = 0;
             short VALUE_AFTERKOMMAINT = 0;
+            short ROUNDCOUNT = 0;
             short TRUNCANDROUND = 0;
             
             
@@ -318,8 +319,10 @@ namespace UserModule_DCGW_EO_IP_D2_01_01_ELECTRONIC_SWITCHES_AND_DIMMERS_WITH_EN
                 // Digits are dropped from the right one at a time, and each dropped digit of 5 or
                 // more rounds up the remaining ones. This repeats until one digit is left. For
                 // example, "149" becomes "15" and then "2".
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( VALUE_AFTERKOMMA ) > 1 ))  ) ) 
+                ROUNDCOUNT = (short) ( (Functions.Length( VALUE_AFTERKOMMA ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( ROUNDCOUNT > 0 ))  ) ) 
                     { 
+                    ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                     __context__.SourceCodeLine = 301;
                     VALUE_AFTERKOMMAINT = (short) (Functions.Atoi( Functions.Right( VALUE_AFTERKOMMA , 1 ) )) ; 
                     __context__.SourceCodeLine = 302;

@@ -266,6 +266,7 @@ namespace UserModule_DCGW_EO_IP_A5_07_XX_OCCUPANCY_SENSOR_OCCUPANCY_WITH_SUPPLY_
 
             short temp_ganzzahl = 0;
             short temp_nachkommastelle = 0;
+            short roundcount = 0;
 
             short temp_rueckgabe = 0;
 
@@ -302,8 +303,10 @@ namespace UserModule_DCGW_EO_IP_A5_07_XX_OCCUPANCY_SENSOR_OCCUPANCY_WITH_SUPPLY_
                 // Drops digits from the right one at a time. A dropped digit above 4 adds one to
                 // what remains, so "146" becomes "15" and then "2". The loop stops when one digit
                 // is left.
-                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( (Functions.Length( temp_nk ) > 1) ))  ) )
+                roundcount = (short) ( (Functions.Length( temp_nk ) - 1) ) ; 
+                while ( Functions.TestForTrue  ( ( Functions.BoolToInt( (roundcount > 0) ))  ) )
                     {
+                    roundcount = (short) ( (roundcount - 1) ) ; 
                     __context__.SourceCodeLine = 224;
                     temp_nachkommastelle = (short)(Functions.Atoi(Functions.Right(temp_nk, 1)));
                     __context__.SourceCodeLine = 225;

@@ -196,6 +196,7 @@ namespace UserModule_DCGW_EO_IP_A5_04_02_EEP_VARIATION_ELTAKO_FAFT60_FIFT65S_FBH
     
     short INTEGER_SIGN = 0;
     short ROUNDED_INTEGER = 0;
+    short ROUNDCOUNT = 0;
     short RETURNVALUE = 0;
     
     
@@ -233,8 +234,10 @@ namespace UserModule_DCGW_EO_IP_A5_04_02_EEP_VARIATION_ELTAKO_FAFT60_FIFT65S_FBH
         // trailing 6 is above 4, so the result is 4 + 1 = 5, and "21.46" becomes 21*10 + 5 = 215.
         // A carry to "10" is not reduced again, so "9.96" gives 9*10 + 10 = 100, which is still
         // 10.0.
-        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (Functions.Length( VALUE_DECIMAL ) > 1) ))  ) ) 
+        ROUNDCOUNT = (short) ( (Functions.Length( VALUE_DECIMAL ) - 1) ) ; 
+        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (ROUNDCOUNT > 0) ))  ) ) 
             {
+            ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
             __context__.SourceCodeLine = 193;
             ROUNDED_INTEGER = (short) ( Functions.Atoi( Functions.Right( VALUE_DECIMAL, 1 ) ) ) ; 
             __context__.SourceCodeLine = 194;

@@ -220,6 +220,7 @@ namespace UserModule_DCGW_EO_IP_A5_12_01_AUTOMATED_METER_READING__AMR__ELECTRICI
         CrestronString TEMPERATUR_BEHELFSVAR;
         short TEMPERATUR_VOR_KOMMA = 0;
         short TEMPERATUR_NACH_KOMMA = 0;
+        short ROUNDCOUNT = 0;
         short TEMPERATUR_GESAMT = 0;
         NACHKOMMA  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 10, this );
         TEMPERATUR_BEHELFSVAR  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
@@ -258,8 +259,10 @@ namespace UserModule_DCGW_EO_IP_A5_12_01_AUTOMATED_METER_READING__AMR__ELECTRICI
             // The fraction is rounded from its last digit inward until one digit remains. A last
             // digit of 5 to 9 adds one to the shorter prefix. With "46", 6 > 4 gives 4 + 1 = 5, so
             // DECIMAL 1 yields 12 * 10 + 5 = 125.
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( TEMPERATUR_BEHELFSVAR ) > 1 ))  ) ) 
+            ROUNDCOUNT = (short) ( (Functions.Length( TEMPERATUR_BEHELFSVAR ) - 1) ) ; 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt( ROUNDCOUNT > 0 ))  ) ) 
                 { 
+                ROUNDCOUNT = (short) ( (ROUNDCOUNT - 1) ) ; 
                 __context__.SourceCodeLine = 194;
                 TEMPERATUR_NACH_KOMMA = (short) ( Functions.Atoi( Functions.Right( TEMPERATUR_BEHELFSVAR, (int) ( 1 ) ) ) ) ; 
                 __context__.SourceCodeLine = 195;

@@ -13,6 +13,10 @@ namespace UserModules.Tests
             Outputs(host, "DIMVALUE_FB=65", "ERRORLEVEL_FB=1", "ERRORLEVELVALUEKEY$=warning", "OVERCURRENTSWITCHOFF_FB=1", "ENERGY_FB$=7.5", "POWER_FB$=25", "FRIENDLYID$=Dim9");
             host.Set(1, "DIMVALUE", "45");
             Assert.Equal("send;deviceId=0185A1B2;dimValue=45;rampingMode=0;\r\n", host.Get(1, "TO_DCGW"));
+            host.Set(1, "RAMPINGTIME1", "105");
+            host.Set(1, "RAMPINGTIME2", "7");
+            host.Set(1, "CONFIGUREACTUATOR", "1");
+            Assert.Contains("rampingTime1=1.05;rampingTime2=0.07;", host.Get(1, "TO_DCGW"));
         }
 
         [Fact]

@@ -25,6 +25,17 @@ namespace UserModules.Tests
         }
 
         [Fact]
+        public void Rounding_to_tenths_carries_into_the_whole_part_and_keeps_leading_zeros()
+        {
+            var host = Parsed("A5_02_XX", "telegram;deviceId=0185A1B2;temperature=21.96");
+            Outputs(host, "TEMPERATURE_FB=220");
+            host.Set(1, "DCGW_FB", "telegram;deviceId=0185A1B2;temperature=-9.97;\r");
+            Outputs(host, "TEMPERATURE_FB=65436");
+            host.Set(1, "DCGW_FB", "telegram;deviceId=0185A1B2;temperature=2.006;\r");
+            Outputs(host, "TEMPERATURE_FB=20");
+        }
+
+        [Fact]
         public void Co2_A5_09_04()
         {
             var host = Parsed("A5_09_04", "telegram;deviceId=0185A1B2;humidity=48.5;concentration=650;temperature=22.8;friendlyId=Co2");
