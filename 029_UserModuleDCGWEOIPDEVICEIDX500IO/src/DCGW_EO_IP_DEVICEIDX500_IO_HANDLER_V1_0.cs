@@ -577,9 +577,12 @@ object DCGW_CLIENT_OnSocketReceive_5 ( Object __Info__ )
                     } 
                 
                 __context__.SourceCodeLine = 357;
-                // Any partial line without a CRLF is dropped here rather than kept for the next
-                // receive.
-                Functions.ClearBuffer ( DCGW_CLIENT .SocketRxBuf ) ; 
+                // A partial line without a CRLF is kept for the next receive. The buffer is cleared
+                // only when it is full without a complete line.
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( DCGW_CLIENT .SocketRxBuf ) >= 8192 ))  ) ) 
+                    {
+                    Functions.ClearBuffer ( DCGW_CLIENT .SocketRxBuf ) ; 
+                    }
                 } 
             
             else 
@@ -615,9 +618,12 @@ object DCGW_CLIENT_OnSocketReceive_5 ( Object __Info__ )
                     } 
                 
                 __context__.SourceCodeLine = 379;
-                // As above, an unterminated remainder is discarded, so a line split across two
-                // receives is lost.
-                Functions.ClearBuffer ( DCGW_CLIENT .SocketRxBuf ) ; 
+                // An unterminated remainder is kept for the next receive. The buffer is cleared
+                // only when it is full without a complete line.
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Length( DCGW_CLIENT .SocketRxBuf ) >= 8192 ))  ) ) 
+                    {
+                    Functions.ClearBuffer ( DCGW_CLIENT .SocketRxBuf ) ; 
+                    }
                 }
             
             
@@ -915,7 +921,8 @@ _SplusNVRAM = new SplusNVRAM( this );
     TEMPSTRING  = new Crestron.Logos.SplusObjects.CrestronString( 512, this );
     IDSTRING  = new Crestron.Logos.SplusObjects.CrestronString( 4500, this );
     IDSTRINGDEMO  = new Crestron.Logos.SplusObjects.CrestronString( 100, this );
-    // Receive buffer of 8192 bytes. The handlers drain complete lines from it and then clear it.
+    // Receive buffer of 8192 bytes. The handlers drain complete lines from it and clear it only when it is
+    // full without one.
     DCGW_CLIENT  = new Crestron.Logos.SplusObjects.SplusTcpClient( (int) ( 8192 ), this );
     DEBUG = new Crestron.Logos.SplusObjects.DigitalInput( DEBUG__DigitalInput__, this );
     m_DigitalInputList.Add( DEBUG__DigitalInput__, DEBUG );

@@ -39,9 +39,9 @@ namespace UserModules.Tests
     public class IoHandlerTests
     {
         /// <summary>The IO handler in slot 0 and a valve (D2-A0-01) in slots 1 and 6, started, logged in.</summary>
-        static Host LoggedIn(GatewayProcess gateway)
+        static Host LoggedIn(GatewayProcess gateway, TextWriter log = null)
         {
-            var host = new Host(TextWriter.Null);
+            var host = new Host(log ?? TextWriter.Null);
             host.Add(0, "IO_HANDLER");
             host.Set(0, "DCGW_EO_IP_IPADDRESS", "127.0.0.1");
             host.Set(0, "DCGW_EO_IP_SIMPLEAPIPORT", gateway.Port.ToString());
@@ -99,7 +99,8 @@ namespace UserModules.Tests
         public void LicensedTelegramReachesTheModuleAndItsCommandTheGateway()
         {
             using var gateway = new GatewayProcess("CHIP1234");
-            var host = LoggedIn(gateway);
+            var log = new StringWriter();
+            var host = LoggedIn(gateway, log);
             Helpers.Licence();
             Assert.Equal("1", host.Get(0, "DCGW_SERIALACCEPTED"));
 
@@ -107,6 +108,11 @@ namespace UserModules.Tests
             Helpers.Eventually(() => host.Get(6, "VALVEOPEN_FB") == "1", "slot 6 valve open");
             host.Set(6, "VALVEOPEN", "1");
             gateway.WaitFor("received: send;deviceId=0185A1B6;valve=1;");
+
+            // A burst larger than one receive splits lines across receives; none may be lost.
+            gateway.Send(string.Join("\n", Enumerable.Range(1, 400).Select(i => $"telegram;deviceId=0185A1B6;valve=1/open;friendlyId=Valve{i}")));
+            Func<int> routed = () => { lock (Crestron.Logos.SplusObjects.SplusObject.ProgramLock) return log.ToString().Split('\n').Count(l => l.StartsWith("0 FEEDBACK$[6] = telegram")); };
+            Helpers.Eventually(() => routed() == 401, "every line of the burst routed to slot 6");
         }
     }
 }
