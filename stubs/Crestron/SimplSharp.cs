@@ -1,6 +1,6 @@
 // Stand-in for the host's SIMPL# runtime (Crestron.SimplSharp and the namespaces the modules import),
-// which no registry serves. Only the members the modules and 033 call; the cryptography hands on to
-// System.Security.Cryptography.
+// which no registry serves. Only the members the modules and DCGwEoIPProcessor call; the cryptography
+// hands on to System.Security.Cryptography.
 using System;
 using System.Threading;
 
