@@ -1172,14 +1172,13 @@ object DCGW_FB_OnChange_7 ( Object __EventInfo__ ) // Handles DCGW_FB.OnSerialCh
                     } 
                 
                 __context__.SourceCodeLine = 596;
-                // The key looked for is "vacationBlinkInverval=", while the command sent out uses
-                // "vacationBlinkInterval="; the two spellings differ.
-                if ( Functions.TestForTrue  ( ( Functions.Find( "vacationBlinkInverval=" , TEMPSTRING ))  ) ) 
+                // The key is spelt "vacationBlinkInterval=" here and in the command sent out.
+                if ( Functions.TestForTrue  ( ( Functions.Find( "vacationBlinkInterval=" , TEMPSTRING ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 598;
-                    VACATIONBLINKINVERVAL_FB__DOLLAR__  .UpdateValue ( STRINGEXTRACTORDELIMITER( __context__ , "vacationBlinkInverval=" , TEMPSTRING , ";" )  ) ; 
+                    VACATIONBLINKINVERVAL_FB__DOLLAR__  .UpdateValue ( STRINGEXTRACTORDELIMITER( __context__ , "vacationBlinkInterval=" , TEMPSTRING , ";" )  ) ; 
                     __context__.SourceCodeLine = 599;
-                    TEMPVALUE = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER( __context__ , "vacationBlinkInverval=" , TEMPSTRING , ";" ) , (ushort)( 0 ) ) ) ; 
+                    TEMPVALUE = (ushort) ( VALUE_TRUNCANDROUND( __context__ , STRINGEXTRACTORDELIMITER( __context__ , "vacationBlinkInterval=" , TEMPSTRING , ";" ) , (ushort)( 0 ) ) ) ; 
                     __context__.SourceCodeLine = 600;
                     VACATIONBLINKINVERVAL_FB  .Value = (ushort) ( TEMPVALUE ) ; 
                     } 

@@ -42,9 +42,9 @@ namespace UserModules.Tests
         [Fact]
         public void WindowHandle_D2_06_01()
         {
-            var host = Parsed("D2_06_01", "telegram;deviceId=0185A1B2;battery=80;burglaryAlarm=off;buttonLeft=pressed;handle=tilted;humidity=45.5;temperature=19.8;vacationMode=on;alarmCounter=3;friendlyId=Win1");
+            var host = Parsed("D2_06_01", "telegram;deviceId=0185A1B2;battery=80;burglaryAlarm=off;buttonLeft=pressed;handle=tilted;humidity=45.5;temperature=19.8;vacationMode=on;vacationBlinkInterval=5;alarmCounter=3;friendlyId=Win1");
             Outputs(host, "BATTERY_FB=80", "BURGLARYALARM_FB=0", "BUTTONLEFT_FB=1", "HANDLE_FB$=tilted", "HANDLE_FB=3", "HUMIDITY_FB=45", "TEMPERATURE_FB=198",
-                "VACATIONMODE_FB=1", "ALARMCOUNTER_FB=3", "FRIENDLYID$=Win1");
+                "VACATIONMODE_FB=1", "VACATIONBLINKINVERVAL_FB$=5", "VACATIONBLINKINVERVAL_FB=5", "ALARMCOUNTER_FB=3", "FRIENDLYID$=Win1");
             host.Set(1, "VACATIONMODE", "1");
             host.Set(1, "QUERY", "1");
             host.Set(1, "SEND_CONFIGURATION", "1");
